@@ -1,0 +1,6 @@
+namespace Dalvatia
+{
+	public partial class CtrlToolBut : System.Windows.Controls.UserControl
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Dalvatia
+{
+	public partial class CtrlTriangle30 : System.Windows.Controls.UserControl
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Dalvatia
+{
+	public partial class CtrlTriangle45 : System.Windows.Controls.UserControl
+	{
+	}
+}
