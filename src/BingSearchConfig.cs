@@ -43,7 +43,7 @@ namespace Dalvatia
 		
 		private string mConfFullPath;
 		
-		private BingSearchConfig.ST_BINGSEARCHCONFDATA mConfData;
+		private ST_BINGSEARCHCONFDATA mConfData;
 		
 		private bool mHaveLoaded;
 		
@@ -201,7 +201,7 @@ namespace Dalvatia
 		{
 			this.mConfFullPath = string.Format("{0}\\BingSearchConfig.xml", Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location));
 			this.mHaveLoaded = false;
-			this.mConfData.accountKeyInfo = new BingSearchConfig.ST_AccountKey[128];
+			this.mConfData.accountKeyInfo = new ST_AccountKey[128];
 			this.mConfData.accountKeyCount = 0;
 			this.mConfData.rootUrl = "https://api.datamarket.azure.com/Bing/Search";
 			this.mConfData.maxDownloads = 150;

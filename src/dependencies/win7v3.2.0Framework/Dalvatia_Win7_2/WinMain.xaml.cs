@@ -12,8 +12,6 @@ namespace Dalvatia {
     using System.Windows.Markup;
     using System.Windows.Media.Animation;
 
-    [DesignerGenerated]
-    [OptionText]
     public partial class WinMain : Window, IComponentConnector {
         [OptionText]
         public sealed class CustomizedBinder : SerializationBinder {
