@@ -51,6 +51,7 @@ namespace Dalvatia {
                         SB.img = Bmp2;
                         Pglist.Add(SB);
                     }
+                    else
                     Pglist.Add("NoBackPicture");
                     break;
             }
@@ -156,7 +157,7 @@ namespace Dalvatia {
                             Sobj.p1 = Squ.Pt(0);
                             Sobj.p2 = Squ.Pt(1);
                             Sobj.p3 = Squ.Pt(2);
-                            Sobj.p3 = Squ.Pt(3);
+                            Sobj.p4 = Squ.Pt(3);
                             Sobj.stk = ((SolidColorBrush)Squ.Stroke).Color.ToString();
                             if (Squ.StrokeDashArray != null)
                                 Sobj.dashArray = Squ.StrokeDashArray.ToString();

@@ -265,7 +265,7 @@ namespace Dalvatia
                         break;
 
                     case "printall":
-                        CuPage.Print();
+                        PrintAll();
                         break;
                     case "repair":
                         miRepair.IsChecked = true;
@@ -738,7 +738,7 @@ namespace Dalvatia
                         ModMain.SaveSettingsC("language", "french");
                         Application.ChangeLanguage(ModLang.strLang);
                         break;
-                    case "german ":
+                    case "german":
                         ModLang.strLang = "german";
                         ModMain.SaveSettingsC("language", "german");
                         Application.ChangeLanguage(ModLang.strLang);
@@ -773,7 +773,7 @@ namespace Dalvatia
                         ModMain.SaveSettingsC("language", "japanese");
                         Application.ChangeLanguage(ModLang.strLang);
                         break;
-                    case "korean ":
+                    case "korean":
                         ModLang.strLang = "Korean";
                         ModMain.SaveSettingsC("language", "Korean");
                         Application.ChangeLanguage(ModLang.strLang);
