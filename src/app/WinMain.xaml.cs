@@ -148,7 +148,7 @@ namespace Dalvatia
                 }
                 else if (CaseExpr == ("kbpad".ToLower())) /* Case KBPad */
                 {
-                    DoMenuItem(cbTag);
+                    DoMenuItem("osk");
                     return;
                 }
                 else if (CaseExpr == ("pointer".ToLower())) /* Case Pointer */
