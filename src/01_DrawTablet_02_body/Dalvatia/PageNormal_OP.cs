@@ -69,6 +69,7 @@ namespace Dalvatia
             me.inkColor = this.mInkColor;
             me.inkW = this.mInkW;
             me.PreviewMouseLeftButtonDown += VPlayer_PreviewMouseLeftButtonDown;
+            me.MPEvent += VideoPEvent;
             me.ResizeGrip1.MouseEnter += new System.Windows.Input.MouseEventHandler(VPlayer_MouseEnter);
             me.ResizeGrip1.MouseLeave += new System.Windows.Input.MouseEventHandler(VPlayer_MouseLeave);
             me.bt_Max.MouseEnter += new System.Windows.Input.MouseEventHandler(VPlayer_MouseEnter);
@@ -94,6 +95,7 @@ namespace Dalvatia
             Canvas.SetLeft(me, init_left);
             Canvas.SetTop(me, init_top);
             me.PreviewMouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(VFlash_PreviewMouseLeftButtonDown);
+            me.MPEvent += VideoFlashEvent;
             me.ResizeGrip1.MouseEnter += new System.Windows.Input.MouseEventHandler(VFlash_MouseEnter);
             me.ResizeGrip1.MouseLeave += new System.Windows.Input.MouseEventHandler(VFlash_MouseLeave);
             me.bt_Max.MouseEnter += new System.Windows.Input.MouseEventHandler(VFlash_MouseEnter);
@@ -350,6 +352,7 @@ namespace Dalvatia
             else
             {
                 CTRLMP3New ctr = new CTRLMP3New(fn);
+                ctr.CloseEvent += CloseMP3Event;
                 ctr.play();
                 this.myDrapCan0.Children.Add(ctr);
                 System.Windows.Controls.Canvas.SetLeft(ctr, DLeft);
