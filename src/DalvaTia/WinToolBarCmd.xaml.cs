@@ -11,7 +11,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Media.Effects;
 using System.Windows.Interop;
-using GLBoard;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.CodeDom.Compiler;

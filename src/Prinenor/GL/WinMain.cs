@@ -9,17 +9,13 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Forms.Integration;
 using System.Windows.Input;
-using flyn.api.HL;
 using GIFAnimatedControlLib;
-using HLCamera;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using Pscs;
-using UCFlashPlayer;
-using GeneralTools;
 namespace Dalvatia
 {
     public partial class WinMain : Window

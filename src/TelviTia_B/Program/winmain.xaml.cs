@@ -2,7 +2,6 @@ using Pscs;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using IAWinFX;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;

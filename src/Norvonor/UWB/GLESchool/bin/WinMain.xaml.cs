@@ -9,7 +9,6 @@ using System.Windows.Media.Animation;
 using System.Xml.XPath;
 using System.Windows.Threading;
 using GIFAnimatedControlLib;
-using IAWinFX;
 
 namespace Dalvatia
 {
