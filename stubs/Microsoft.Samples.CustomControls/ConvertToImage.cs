@@ -35,7 +35,6 @@ namespace Microsoft.Samples.CustomControls
                 word.DisplayAlerts = 0; // wdAlertsNone
                 dynamic doc = word.Documents.Open(fileName, false, true); // FileName, ConfirmConversions, ReadOnly
                 dynamic window = doc.ActiveWindow;
-                window.View.Type = 3; // wdPrintView: pages as printed
                 int count = doc.ComputeStatistics(2); // wdStatisticPages
                 for (int i = 1; i <= count; i++)
                 {
