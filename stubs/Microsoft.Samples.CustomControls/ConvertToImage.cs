@@ -31,7 +31,6 @@ namespace Microsoft.Samples.CustomControls
             dynamic word = Interaction.CreateObject("Word.Application", "");
             try
             {
-                word.Visible = false;
                 word.DisplayAlerts = 0; // wdAlertsNone
                 dynamic doc = word.Documents.Open(fileName, false, true); // FileName, ConfirmConversions, ReadOnly
                 dynamic window = doc.ActiveWindow;
