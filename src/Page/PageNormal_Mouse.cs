@@ -12,6 +12,8 @@ namespace Dalvatia
     {
         // points a geometric shape takes before it is finished (2: press and release; 3: one more click)
         private short mShpPtsNeeded;
+        // the mode in which the shape being drawn was started
+        private ModMain.opMode mShpMode;
         // where a text box stood when the button went down on it
         private Point mCtbStartPos;
 
@@ -29,8 +31,6 @@ namespace Dalvatia
 
             if (m == ModMain.opMode.Text)
             {
-                if (bolDrawing)
-                    return;
                 op = e.GetPosition(BackInkCan0);
                 CuTextBox = new CtrlTextBox();
                 CuTextBox.inkColor = mInkColor;
@@ -57,16 +57,18 @@ namespace Dalvatia
                 Point p = e.GetPosition(BackInkCan0);
                 p.X = p.X + 11;
                 p.Y = p.Y + 3;
-                if (bolDrawing && SpCls != null)
+                if (bolDrawing && SpCls != null && mShpMode == m)
                 {
-                    // a shape of three points: this click places its last point
+                    // a shape of three points: this click places its next point
                     SpCls.SetPoint((short)(SpCls.PtCount() - 1), p);
+                    BackInkCan0.CaptureMouse();
                     e.Handled = true;
                     return;
                 }
                 if (ModMain.CuSp != null)
                     ModMain.CuSp.ShowCtrlPoint(false);
                 SpCls = NewShp(m);
+                mShpMode = m;
                 SpCls.AddPoint(p);
                 SpCls.AddPoint(p);
                 if (SpCls is spRectangle || SpCls is spEllipse || SpCls is spSquare)
@@ -136,6 +138,7 @@ namespace Dalvatia
             else if (m == ModMain.opMode.Arrow || m == ModMain.opMode.BlackPointer)
             {
                 HideShpCtrl(e);
+                SelectImage(ActInkCan as InkCanBase);
             }
         }
 
@@ -165,6 +168,7 @@ namespace Dalvatia
             {
                 if (!bolDrawing || SpCls == null)
                     return;
+                BackInkCan0.ReleaseMouseCapture();
                 Point p = e.GetPosition(BackInkCan0);
                 p.X = p.X + 11;
                 p.Y = p.Y + 3;
@@ -181,7 +185,6 @@ namespace Dalvatia
                     return;
                 }
                 bolDrawing = false;
-                BackInkCan0.ReleaseMouseCapture();
                 if (SpCls.Pt(0) == SpCls.Pt(1))
                 {
                     // a click without a drag draws nothing
@@ -339,6 +342,24 @@ namespace Dalvatia
             {
                 ModMain.CuSp.ShowCtrlPoint(false);
                 ModMain.CuSp = null;
+            }
+        }
+
+        /// <summary>The picture clicked becomes the selected one (mPreSelectedImage); a click on the page leaves none selected.</summary>
+        private void SelectImage(InkCanBase img)
+        {
+            foreach (UIElement child in myDrapCan0.Children)
+            {
+                InkCanBase pre = child as InkCanBase;
+                if (pre != null && pre != img && pre.Name == mPreSelectedImage)
+                    pre.FocusMe(false);
+            }
+            if (img == null)
+                mPreSelectedImage = "";
+            else
+            {
+                img.FocusMe(true);
+                mPreSelectedImage = img.Name;
             }
         }
 
