@@ -1,0 +1,67 @@
+using System;
+using System.Collections;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace Dalvatia
+{
+	public partial class WinMain
+	{
+		// A category of the local library (the TreeViewItems that butLocalRes_click builds from Resource.xml) into the
+		// picture list: StrNum holds its pictures 10 a page, Num full pages and NumMod on the last, as
+		// Button_Previous_Click/Button_Next_Click page them.
+		private void LocalBut_Click(object sender, RoutedEventArgs e)
+		{
+			e.Handled = true;
+			this.ShowLocalPictures((TreeViewItem)sender);
+		}
+
+		private void LocalBut_TouchDown(object sender, TouchEventArgs e)
+		{
+			e.Handled = true;
+			this.ShowLocalPictures((TreeViewItem)sender);
+		}
+
+		private void ShowLocalPictures(TreeViewItem category)
+		{
+			try
+			{
+				ArrayList files = new ArrayList();
+				foreach (object item in category.Items)
+				{
+					if (item is string)
+					{
+						files.Add(My.MyProject.Application.Info.DirectoryPath + "\\" + Conversions.ToString(item));
+					}
+				}
+				checked
+				{
+					this.Num = (short)(files.Count / 10);
+					this.NumMod = (short)(files.Count % 10);
+					this.StrNum = new string[this.Num + 1, 10];
+					for (int i = 0; i < files.Count; i++)
+					{
+						this.StrNum[i / 10, i % 10] = Conversions.ToString(files[i]);
+					}
+					this.Sv2P.ScrollToTop();
+					this.photos.Clear();
+					this.PageId.Text = Conversions.ToString(1);
+					int shows = (this.Num > 0) ? 10 : this.NumMod;
+					for (int i = 0; i < shows; i++)
+					{
+						this.photo.FullPath = this.StrNum[0, i];
+						this.photos.Add(this.photo);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				ProjectData.SetProjectError(ex);
+				MessageBox.Show(ex.Message, "Fail to display the local resource");
+				ProjectData.ClearProjectError();
+			}
+		}
+	}
+}
