@@ -135,7 +135,6 @@ namespace ImageSearchService
 				foreach (string picture in pictures)
 				{
 					string mediaUrl = mRoot + "/Media/" + Uri.EscapeDataString(picture);
-					long size = new FileInfo(Path.Combine(mFolder, picture)).Length;
 					w.WriteStartElement("entry", NSATOM);
 					w.WriteElementString("title", NSATOM, "ImageResult");
 					w.WriteStartElement("content", NSATOM);
@@ -146,12 +145,10 @@ namespace ImageSearchService
 					w.WriteElementString("MediaUrl", NSDATA, mediaUrl);
 					w.WriteElementString("SourceUrl", NSDATA, mediaUrl);
 					w.WriteElementString("DisplayUrl", NSDATA, mediaUrl);
-					w.WriteElementString("FileSize", NSDATA, size.ToString());
 					w.WriteElementString("ContentType", NSDATA, "image/png");
 					w.WriteStartElement("Thumbnail", NSDATA);
 					w.WriteElementString("MediaUrl", NSDATA, mediaUrl);
 					w.WriteElementString("ContentType", NSDATA, "image/png");
-					w.WriteElementString("FileSize", NSDATA, size.ToString());
 					w.WriteEndElement();
 					w.WriteEndElement();
 					w.WriteEndElement();
