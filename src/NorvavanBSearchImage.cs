@@ -84,19 +84,19 @@ namespace Dalvatia
 					break;
 				}
 				int count = Math.Min((int)gBSearchConfig.Get_imagesPerPage(), gBSearchConfig.Get_maxDownloads() - this.mRequested);
-				if (count <= 0)
-				{
-					break;
-				}
-				this.mEOnLoadingTips?.Invoke();
 				List<ImageResult> results = null;
-				try
+				if (count > 0)
 				{
-					results = this.QueryImages(count);
+					this.mEOnLoadingTips?.Invoke();
+					try
+					{
+						results = this.QueryImages(count);
+					}
+					catch (Exception)
+					{
+					}
 				}
-				catch (Exception)
-				{
-				}
+				// Nothing more to get (maximum reached, no key taken, no answer, no more pictures): the caller stops.
 				if (results == null || results.Count == 0)
 				{
 					this.mELoadFailureTips?.Invoke();
@@ -164,7 +164,7 @@ namespace Dalvatia
 				result.DisplayUrl = properties["DisplayUrl", NSDATA]?.InnerText;
 				result.Width = ReadInt(properties["Width", NSDATA]);
 				result.Height = ReadInt(properties["Height", NSDATA]);
-				result.FileSize = ReadInt(properties["FileSize", NSDATA]);
+				result.FileSize = ReadLong(properties["FileSize", NSDATA]);
 				result.ContentType = properties["ContentType", NSDATA]?.InnerText;
 				XmlElement thumbnail = properties["Thumbnail", NSDATA];
 				if (thumbnail != null)
@@ -174,7 +174,7 @@ namespace Dalvatia
 					result.Thumbnail.ContentType = thumbnail["ContentType", NSDATA]?.InnerText;
 					result.Thumbnail.Width = ReadInt(thumbnail["Width", NSDATA]);
 					result.Thumbnail.Height = ReadInt(thumbnail["Height", NSDATA]);
-					result.Thumbnail.FileSize = ReadInt(thumbnail["FileSize", NSDATA]);
+					result.Thumbnail.FileSize = ReadLong(thumbnail["FileSize", NSDATA]);
 				}
 				results.Add(result);
 			}
@@ -183,11 +183,16 @@ namespace Dalvatia
 
 		private static int? ReadInt(XmlElement element)
 		{
+			return (int?)ReadLong(element);
+		}
+
+		private static long? ReadLong(XmlElement element)
+		{
 			if (element == null || element.InnerText.Length == 0)
 			{
 				return null;
 			}
-			return Convert.ToInt32(element.InnerText);
+			return Convert.ToInt64(element.InnerText);
 		}
 
 		// Downloads one after another (DownloadMode Sync) or all at once (Async); numbered on from the earlier pages.

@@ -61,13 +61,14 @@ namespace TelviTia.Tests
 			NorvavanBSearchImage.gKeywordsCookies.CookiesSavePath = Path.Combine(mTemp, "KeywordsCookies.xml");
 		}
 
-		private string CopyPictures(params string[] names)
+		// The service's pictures, each file holding its name.
+		private string WritePictures(params string[] names)
 		{
 			string folder = Path.Combine(mTemp, "service");
 			Directory.CreateDirectory(folder);
 			foreach (string name in names)
 			{
-				File.Copy(RepoPath("stubs/ImageSearchService/blank1.png"), Path.Combine(folder, name));
+				File.WriteAllText(Path.Combine(folder, name), name);
 			}
 			return folder;
 		}
@@ -157,7 +158,7 @@ namespace TelviTia.Tests
 		{
 			string rootUrl = FreeRootUrl();
 			UseConfig(WriteConfig(rootUrl, 15, 150, "spentKey", "goodKey"));
-			using (ImageSearchServer server = new ImageSearchServer(rootUrl, CopyPictures("a.png", "b.png"), "goodKey"))
+			using (ImageSearchServer server = new ImageSearchServer(rootUrl, WritePictures("a.png", "b.png"), "goodKey"))
 			{
 				server.Start();
 				SearchRun run = new SearchRun("cat");
@@ -176,7 +177,7 @@ namespace TelviTia.Tests
 		{
 			string rootUrl = FreeRootUrl();
 			UseConfig(WriteConfig(rootUrl, 15, 150, "spentKey"));
-			using (ImageSearchServer server = new ImageSearchServer(rootUrl, CopyPictures("a.png"), "goodKey"))
+			using (ImageSearchServer server = new ImageSearchServer(rootUrl, WritePictures("a.png"), "goodKey"))
 			{
 				server.Start();
 				SearchRun run = new SearchRun("cat");
@@ -191,7 +192,7 @@ namespace TelviTia.Tests
 		{
 			string rootUrl = FreeRootUrl();
 			UseConfig(WriteConfig(rootUrl, 15, 150, "goodKey"));
-			string folder = CopyPictures("a.png", "b.png");
+			string folder = WritePictures("a.png", "b.png");
 			using (ImageSearchServer server = new ImageSearchServer(rootUrl, folder, "goodKey"))
 			{
 				server.Start();
@@ -213,7 +214,7 @@ namespace TelviTia.Tests
 		{
 			string rootUrl = FreeRootUrl();
 			UseConfig(WriteConfig(rootUrl, 2, 3, "goodKey"));
-			using (ImageSearchServer server = new ImageSearchServer(rootUrl, CopyPictures("a.png", "b.png", "c.png", "d.png"), "goodKey"))
+			using (ImageSearchServer server = new ImageSearchServer(rootUrl, WritePictures("a.png", "b.png", "c.png", "d.png"), "goodKey"))
 			{
 				server.Start();
 				SearchRun run = new SearchRun("cat");
@@ -224,11 +225,12 @@ namespace TelviTia.Tests
 				run.Search.ESearchmoreFlag = true;
 				run.WaitForPictures(3);
 				Assert.Equal(1, run.Search.CurActualUrlCount);
-				Assert.Equal(3, Directory.GetFiles(NorvavanBSearchImage.GetImageSavePath(), "*.jpg").Length);
+				Assert.Equal(new[] { "a.png", "b.png", "c.png" }, Directory.GetFiles(NorvavanBSearchImage.GetImageSavePath(), "*.jpg").OrderBy(f => f).Select(File.ReadAllText));
 
 				run.Search.ESearchmoreFlag = true;
 				Assert.True(run.Ended(10000));
 				Assert.Equal(2, run.Loadings);
+				Assert.Equal(1, run.LoadFailures);
 				Assert.Equal(3, run.Completed.Count);
 			}
 		}
