@@ -203,6 +203,7 @@ if(flag)
 {
 this.mImageSearchUlity=new NorvavanImageSearchUlity(this,this.b_pro,this.b_next);
 }
+this.IsWebRes=true;
 this.mImageSearchUlity.StartSearch(this.TBInsertKey.Text);
 }}catch(Exception ex){ProjectData.SetProjectError(ex);Exception ex9=ex;MessageBox.Show(ex9.Message,"Fail to open the website");ProjectData.ClearProjectError();}
 this.bol_Searing=false;
