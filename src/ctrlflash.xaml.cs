@@ -111,6 +111,13 @@ namespace Dalvatia
 
         #region EventBlock
         public delegate void MPEventEventHandler(int flag);
+
+        public enum MPE_Event_Flash
+        {
+            Flash_Full = 1,
+            Flash_Small = 2,
+            Flash_Close = 3
+        }
         #endregion
     }
 }

@@ -437,12 +437,12 @@ namespace Dalvatia
             return CuPage.AddInkVideo(FName);
         }
 
-        public UCVideoCapture.PlayerElment AddInkVideoPlayer(string FName)
+        public PlayerElment AddInkVideoPlayer(string FName)
         {
             return CuPage.AddInkVideoPlayer(FName);
         }
 
-        public UCFlash.CtrlFlash AddInkFlash(string FName)
+        public CtrlFlash AddInkFlash(string FName)
         {
             return CuPage.AddInkFlash(FName);
         }
@@ -686,7 +686,7 @@ namespace Dalvatia
                 mOldFrame1Background = MyFrame1.Background;
                 mOldWinmainBackground = this.Background;
 
-                mMism.StartMachine(AlterAnnoteLayerTransparency); // 启动状态机
+                mMism.StartMachine(new TelviTiaAnnotePublic.AlterLayer2ComTransparencyCallBack(AlterAnnoteLayerTransparency)); // 启动状态机
                 AddVisualToLB(NewPage(ModMain.BgMode.BgTransp_semi)); //新建page
                 this.Background = System.Windows.Media.Brushes.Transparent;
                 MyFrame1.Background = System.Windows.Media.Brushes.Transparent;
@@ -748,7 +748,7 @@ namespace Dalvatia
 
                 foreach (Stroke tStroke in CuPage.BackInkCan0.Strokes)
                 {
-                    GLBoardAnnotePublic.GLBAnoteColor color;
+                    TelviTiaAnnotePublic.GLBAnoteColor color;
                     color.R = tStroke.DrawingAttributes.Color.R;
                     color.G = tStroke.DrawingAttributes.Color.G;
                     color.B = tStroke.DrawingAttributes.Color.B;
