@@ -3,20 +3,21 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
+using Microsoft.VisualBasic.CompilerServices;
 
 namespace Dalvatia
 {
     /// <summary>
-    /// The mini toolbar (menu "minibar", ModMain.isMiniToolBar = 1): a small floating bar shown while the board is
-    /// hidden. "TelviTia" brings the board back; "Pages" shows ThumbWin, the page thumbnails, which WinMain keeps
-    /// in step with its own page list (ClearLBPageShot, AddVisualToLB).
+    /// The mini toolbar (menu "minibar", ModMain.isMiniToolBar = 1): a small floating bar shown while the board
+    /// (WinMain, given to the constructor) is hidden. "TelviTia" brings the board back; "Pages" shows ThumbWin,
+    /// the page thumbnails, which WinMain keeps in step with its own page list (ClearLBPageShot, AddVisualToLB).
     /// </summary>
     public class MiniBar : Window
     {
-        private readonly WinMain MainWin;
+        private readonly Window MainWin;
         private readonly MiniBarThumbWin mThumbWin;
 
-        public MiniBar(WinMain mainWin)
+        public MiniBar(Window mainWin)
         {
             MainWin = mainWin;
             mThumbWin = new MiniBarThumbWin(mainWin);
@@ -75,10 +76,10 @@ namespace Dalvatia
     /// <summary>The mini toolbar's page thumbnails; choosing one brings the board back at that page.</summary>
     public class MiniBarThumbWin : Window
     {
-        private readonly WinMain MainWin;
+        private readonly Window MainWin;
         private readonly ListBox LBPageShot;
 
-        public MiniBarThumbWin(WinMain mainWin)
+        public MiniBarThumbWin(Window mainWin)
         {
             MainWin = mainWin;
             WindowStyle = WindowStyle.ToolWindow;
@@ -116,7 +117,8 @@ namespace Dalvatia
         {
             if (LBPageShot.SelectedIndex < 0)
                 return;
-            MainWin.LBPageShot.SelectedIndex = LBPageShot.SelectedIndex;
+            // the board's own page list: choosing its item shows that page
+            NewLateBinding.LateSetComplex(NewLateBinding.LateGet(MainWin, null, "LBPageShot", new object[0], null, null, null), null, "SelectedIndex", new object[] { LBPageShot.SelectedIndex }, null, null, false, true);
             Hide();
             MainWin.Show();
             MainWin.Activate();
