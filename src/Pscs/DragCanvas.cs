@@ -10,7 +10,8 @@ namespace Pscs
     /// <summary>
     /// A Canvas whose children the user drags with the mouse. A child is dragged when the canvas
     /// allows dragging and the child's attached CanBeDragged is true; unless AllowDragOutOfView,
-    /// a dragged child stays inside the canvas.
+    /// a dragged child stays inside the canvas. CanBeDragged is false until set: the program sets it
+    /// on each object it places, and the board's own ink canvas and frames must not move.
     /// </summary>
     public class DragCanvas : Canvas
     {
@@ -22,7 +23,7 @@ namespace Pscs
         private bool modifyTopOffset;
         private bool isDragInProgress;
 
-        public static readonly DependencyProperty CanBeDraggedProperty = DependencyProperty.RegisterAttached("CanBeDragged", typeof(bool), typeof(DragCanvas), new UIPropertyMetadata(true));
+        public static readonly DependencyProperty CanBeDraggedProperty = DependencyProperty.RegisterAttached("CanBeDragged", typeof(bool), typeof(DragCanvas), new UIPropertyMetadata(false));
         public static readonly DependencyProperty AllowDraggingProperty = DependencyProperty.Register("AllowDragging", typeof(bool), typeof(DragCanvas), new PropertyMetadata(true));
         public static readonly DependencyProperty AllowDragOutOfViewProperty = DependencyProperty.Register("AllowDragOutOfView", typeof(bool), typeof(DragCanvas), new UIPropertyMetadata(false));
 
