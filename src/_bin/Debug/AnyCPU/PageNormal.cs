@@ -154,7 +154,7 @@ namespace Dalvatia
                 return;
             }
             this._contentLoaded = true;
-            global::System.Uri resourceLocater = new global::System.Uri("/GLBoard;component/pagenormal.xaml", global::System.UriKind.Relative);
+            global::System.Uri resourceLocater = new global::System.Uri("/TelviTia;component/pagenormal.xaml", global::System.UriKind.Relative);
             
             #line 1 "..\..\PageNormal.xaml"
             global::System.Windows.Application.LoadComponent(this, resourceLocater);

@@ -319,7 +319,7 @@ namespace Dalvatia
                         ctrLeftLink.TitleText = ModLang.RES("PageLink") + " " + fm.ListBox1.SelectedItem.ToString();
                     else
                         ctrLeftLink.TitleText = fm.TBLinkName.Text.Trim();
-                    ctrLeftLink.LinkFile = Conversions.ToString(((PageNormal)MWin.ArrPages[fm.ListBox1.SelectedIndex]).miNumber);
+                    ctrLeftLink.LinkFile = Conversions.ToString(((PageNormal)MWin.ArrPages[fm.ListBox1.SelectedIndex]).Number);
                     ctrLeftLink.LinkType = "Page";
                 }
 
