@@ -236,76 +236,76 @@ namespace Dalvatia
         }
 
         // The tool of the toolbar, menu, keys and board buttons: editing mode, cursor and pen of the page.
-        public void SetOpMode(ModMain.opMode opMode)
+        public void SetOpMode(ModMain.opMode NewMode)
         {
-            mCuMode = opMode;
+            mCuMode = NewMode;
             bolDrawing = false;
             bolMoving = false;
             InkCanvasEditingMode editMode = InkCanvasEditingMode.None;
             Cursor cur = Cursors.Arrow;
-            if (opMode == ModMain.opMode.Pencil)
+            if (NewMode == ModMain.opMode.Pencil)
             {
                 editMode = InkCanvasEditingMode.Ink;
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Pencil);
             }
-            else if (opMode == ModMain.opMode.Pen || opMode == ModMain.opMode.IntelPen || opMode == ModMain.opMode.zineng || opMode == ModMain.opMode.multipen)
+            else if (NewMode == ModMain.opMode.Pen || NewMode == ModMain.opMode.IntelPen || NewMode == ModMain.opMode.zineng || NewMode == ModMain.opMode.multipen)
             {
                 editMode = InkCanvasEditingMode.Ink;
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Pen);
             }
-            else if (opMode == ModMain.opMode.PenHL)
+            else if (NewMode == ModMain.opMode.PenHL)
             {
                 editMode = InkCanvasEditingMode.Ink;
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.PenHL);
             }
-            else if (opMode == ModMain.opMode.ErasePoint)
+            else if (NewMode == ModMain.opMode.ErasePoint)
             {
                 editMode = InkCanvasEditingMode.EraseByPoint;
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.ErasePoint);
             }
-            else if (opMode == ModMain.opMode.EraseStroke)
+            else if (NewMode == ModMain.opMode.EraseStroke)
             {
                 editMode = InkCanvasEditingMode.EraseByStroke;
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.EraseStroke);
             }
-            else if (opMode == ModMain.opMode.EraseObject)
+            else if (NewMode == ModMain.opMode.EraseObject)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.EraseStroke);
             }
-            else if (opMode == ModMain.opMode.Selection)
+            else if (NewMode == ModMain.opMode.Selection)
             {
                 editMode = InkCanvasEditingMode.Select;
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Selection);
             }
-            else if (opMode == ModMain.opMode.Move)
+            else if (NewMode == ModMain.opMode.Move)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.MoveObj);
             }
-            else if (opMode == ModMain.opMode.Fill)
+            else if (NewMode == ModMain.opMode.Fill)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Fill);
             }
-            else if (opMode == ModMain.opMode.Text)
+            else if (NewMode == ModMain.opMode.Text)
             {
                 cur = Cursors.IBeam;
             }
-            else if (opMode == ModMain.opMode.Line || opMode == ModMain.opMode.ShpLine)
+            else if (NewMode == ModMain.opMode.Line || NewMode == ModMain.opMode.ShpLine)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Line);
             }
-            else if (opMode == ModMain.opMode.Bezier)
+            else if (NewMode == ModMain.opMode.Bezier)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Curve);
             }
-            else if (opMode == ModMain.opMode.Rect || opMode == ModMain.opMode.ShpRectangle || opMode == ModMain.opMode.ShpSquare || opMode == ModMain.opMode.ShpParallelogram)
+            else if (NewMode == ModMain.opMode.Rect || NewMode == ModMain.opMode.ShpRectangle || NewMode == ModMain.opMode.ShpSquare || NewMode == ModMain.opMode.ShpParallelogram)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Rect);
             }
-            else if (opMode == ModMain.opMode.Ellipse || opMode == ModMain.opMode.ShpEllipse || opMode == ModMain.opMode.ShpCircle || opMode == ModMain.opMode.ShpCircle2 || opMode == ModMain.opMode.ShpCircle3)
+            else if (NewMode == ModMain.opMode.Ellipse || NewMode == ModMain.opMode.ShpEllipse || NewMode == ModMain.opMode.ShpCircle || NewMode == ModMain.opMode.ShpCircle2 || NewMode == ModMain.opMode.ShpCircle3)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Ellipse);
             }
-            else if (opMode == ModMain.opMode.ShpTriangle || opMode == ModMain.opMode.ShpRegPolygon || opMode == ModMain.opMode.ShpCoordinate)
+            else if (NewMode == ModMain.opMode.ShpTriangle || NewMode == ModMain.opMode.ShpRegPolygon || NewMode == ModMain.opMode.ShpCoordinate)
             {
                 cur = ModMain.GetPsCursor(ModMain.PsCursor.Cross);
             }
@@ -321,10 +321,10 @@ namespace Dalvatia
             CanMagn.Visibility = Visibility.Collapsed;
             CanMask.Visibility = Visibility.Collapsed;
             CanScreenShot.Visibility = Visibility.Collapsed;
-            if (opMode == ModMain.opMode.Spotlight || opMode == ModMain.opMode.PointSpot || opMode == ModMain.opMode.Magnifier)
+            if (NewMode == ModMain.opMode.Spotlight || NewMode == ModMain.opMode.PointSpot || NewMode == ModMain.opMode.Magnifier)
             {
                 getScreenShot();
-                if (opMode != ModMain.opMode.Magnifier)
+                if (NewMode != ModMain.opMode.Magnifier)
                     CanMask.Visibility = Visibility.Visible;
                 CanMagn.Visibility = Visibility.Visible;
                 MoveOverMainUi(new Point(ScrW / 2.0, ScrH / 2.0));
