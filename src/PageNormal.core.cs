@@ -239,8 +239,6 @@ namespace Dalvatia
         public void SetOpMode(ModMain.opMode NewMode)
         {
             mCuMode = NewMode;
-            bolDrawing = false;
-            bolMoving = false;
             InkCanvasEditingMode editMode = InkCanvasEditingMode.None;
             Cursor cur = Cursors.Arrow;
             if (NewMode == ModMain.opMode.Pencil)
