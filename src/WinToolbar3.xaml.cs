@@ -45,6 +45,13 @@ namespace Dalvatia
             bolMove = false;
         }
 
+        private void Button0_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            op = new System.Drawing.Point((int)Left, (int)Top);
+            op1 = System.Windows.Forms.Control.MousePosition;
+            bolMove = true;
+        }
+
         private void Button0_PreviewMouseMove(object sender, MouseEventArgs e)
         {
             if (bolMove)
@@ -66,7 +73,7 @@ namespace Dalvatia
         private void cbMouseLeftButtonUp(string cbTag, CtrlButton cb = null)
         {
             
-            cbMouseLeftButtonUp(cbTag, null);
+            mCmdWin.MainWin.cbMouseLeftButtonUp(cbTag, cb);
         }
 
         private void cb_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)

@@ -141,7 +141,7 @@ namespace Dalvatia
 			if (!this._contentLoaded)
 			{
 				this._contentLoaded = true;
-				Uri resourceLocator = new Uri("/GLBoard;component/wintoolbarcmd.xaml", UriKind.Relative);
+				Uri resourceLocator = new Uri("/TelviTia;component/wintoolbarcmd.xaml", UriKind.Relative);
 				System.Windows.Application.LoadComponent(this, resourceLocator);
 			}
 		}

@@ -143,6 +143,14 @@ namespace Dalvatia
             }
         }
 
+        public void IniPage()
+        {
+            this.isFinish = false;
+            this.isStart = false;
+            this.panel1.Visibility = global::System.Windows.Visibility.Hidden;
+            this.copyScreen();
+        }
+
         public static global::System.Windows.Media.Imaging.BitmapImage Bitmap2BitmapImage(global::System.Drawing.Bitmap bmp, string ImgType = "jpg")
         {
             global::System.IO.MemoryStream stream = new global::System.IO.MemoryStream();
@@ -435,7 +443,7 @@ namespace Dalvatia
                 return;
             }
             this._contentLoaded = true;
-            global::System.Uri resourceLocater = new global::System.Uri("/GLBoard;component/scrcut.xaml", global::System.UriKind.Relative);
+            global::System.Uri resourceLocater = new global::System.Uri("/TelviTia;component/scrcut.xaml", global::System.UriKind.Relative);
 
             #line 1 "..\..\scrcut.xaml"
             global::System.Windows.Application.LoadComponent(this, resourceLocater);
