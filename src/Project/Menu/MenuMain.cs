@@ -341,10 +341,12 @@ namespace Dalvatia
                     case "magnifier":
                         SetOpMode(ModMain.opMode.Magnifier);
                         CanExit.Visibility = Visibility.Visible;
+                        SetSldZoom_function("magnifier");
                         break;
                     case "spotlight":
                         SetOpMode(ModMain.opMode.Spotlight);
                         CanExit.Visibility = Visibility.Visible;
+                        SetSldZoom_function("spotlight");
                         break;
                     case "scrcut":
                         this.Visibility = Visibility.Hidden;
