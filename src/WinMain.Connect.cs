@@ -563,376 +563,376 @@ namespace Dalvatia
             if ((connectionId == 105))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miOtherColor = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 106))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miScreemCut = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 107))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miinsertlink = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 108))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miCut = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miOtherColor = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 109))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miCopy = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miScreemCut = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 110))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miPaste = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miinsertlink = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 111))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miDelete = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miCut = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 112))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miSelectAll = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miCopy = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 113))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miClear = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miPaste = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 114))
             {
-                this.miIsRepair = ((global::System.Windows.Controls.MenuItem)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.miDelete = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 115))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miRepair = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miSelectAll = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 116))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miUnRepair = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miClear = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 117))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miAngle = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miIsRepair = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 118))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miTri45 = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miRepair = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 119))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miTri30 = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miUnRepair = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 120))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miRuler = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miAngle = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 121))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miLevelRuler = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miTri45 = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 122))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miClock = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miTri30 = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 123))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miVideo = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miRuler = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 124))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miVideoCap = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miLevelRuler = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 125))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miMask = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miClock = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 126))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miMagnifier = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miVideo = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 127))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miSpotlight = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miVideoCap = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 128))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.mippt = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miMask = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 129))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miPlayback = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miMagnifier = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 130))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miShowIdx = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miSpotlight = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 131))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miOnlineResources = ((global::System.Windows.Controls.MenuItem)(target));
+                this.mippt = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 132))
             {
-                this.miTool = ((global::System.Windows.Controls.MenuItem)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.miPlayback = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 133))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.mitooladmin = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miShowIdx = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 134))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miosk = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miOnlineResources = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 135))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.micalc = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miTool = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 136))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miRecond = ((global::System.Windows.Controls.MenuItem)(target));
+                this.mitooladmin = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 137))
             {
-                this.miUserManage = ((global::System.Windows.Controls.MenuItem)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.miosk = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 138))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miNewUser = ((global::System.Windows.Controls.MenuItem)(target));
+                this.micalc = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 139))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miDeaultUser = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miRecond = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 140))
             {
-                this.miLanguage = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miUserManage = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 141))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miCN = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miNewUser = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 142))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miTaiWan = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miDeaultUser = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 143))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miEN = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miLanguage = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 144))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miSetup = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miCN = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 145))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.mipep = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miTaiWan = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 146))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.mice100 = ((global::System.Windows.Controls.MenuItem)(target));
+                this.miEN = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 147))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miAbout = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 148))
             {
                 ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
-                this.miExit = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 149))
             {
-                this.cbNew = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
                 return;
             }
             if ((connectionId == 150))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.miSetup = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 151))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
                 return;
             }
             if ((connectionId == 152))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.mipep = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 153))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.mice100 = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 154))
             {
-                this.cbPrev = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.miAbout = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 155))
             {
-                this.cbNext = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.MenuItem_ClickTB);
+                this.miExit = ((global::System.Windows.Controls.MenuItem)(target));
                 return;
             }
             if ((connectionId == 156))
             {
-                this.cbPencil = ((global::Dalvatia.CtrlButton)(target));
+                this.cbNew = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 157))
             {
-                this.cbPen = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 158))
             {
-                this.cbzineng = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 159))
             {
-                this.cbMultiPen = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 160))
             {
-                this.CanColor = ((global::System.Windows.Controls.Canvas)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 161))
             {
-                this.cbcolor = ((global::Dalvatia.CtrlButton)(target));
+                this.cbPrev = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 162))
             {
-                this.RectColor = ((global::System.Windows.Shapes.Rectangle)(target));
+                this.cbNext = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 163))
             {
-                this.labColor = ((global::System.Windows.Controls.Label)(target));
+                this.cbPencil = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 164))
             {
-                this.cbPWidth = ((global::Dalvatia.CtrlButton)(target));
+                this.cbPen = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 165))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.cbzineng = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 166))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.cbMultiPen = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 167))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.CanColor = ((global::System.Windows.Controls.Canvas)(target));
                 return;
             }
             if ((connectionId == 168))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.cbcolor = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 169))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.RectColor = ((global::System.Windows.Shapes.Rectangle)(target));
                 return;
             }
             if ((connectionId == 170))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.labColor = ((global::System.Windows.Controls.Label)(target));
                 return;
             }
             if ((connectionId == 171))
             {
-                this.cbShape = ((global::Dalvatia.CtrlButton)(target));
+                this.cbPWidth = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 172))
@@ -967,7 +967,7 @@ namespace Dalvatia
             }
             if ((connectionId == 178))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.cbShape = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 179))
@@ -1027,127 +1027,127 @@ namespace Dalvatia
             }
             if ((connectionId == 190))
             {
-                this.cbImport = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 191))
             {
-                this.cbText = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 192))
             {
-                this.cbFill = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 193))
             {
-                this.cbSelect = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 194))
             {
-                this.cbArrow = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 195))
             {
-                this.cbZoom = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 196))
             {
-                this.CanColorF = ((global::System.Windows.Controls.Canvas)(target));
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 197))
             {
-                this.cbcolorF = ((global::Dalvatia.CtrlButton)(target));
+                this.cbImport = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 198))
             {
-                this.RectColorF = ((global::System.Windows.Shapes.Rectangle)(target));
+                this.cbText = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 199))
             {
-                this.labColorF = ((global::System.Windows.Controls.Label)(target));
+                this.cbFill = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 200))
             {
-                this.cbErase = ((global::Dalvatia.CtrlButton)(target));
+                this.cbSelect = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 201))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.cbArrow = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 202))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.cbZoom = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 203))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                this.CanColorF = ((global::System.Windows.Controls.Canvas)(target));
                 return;
             }
             if ((connectionId == 204))
             {
-                this.cbUndo = ((global::Dalvatia.CtrlButton)(target));
+                this.cbcolorF = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 205))
             {
-                this.cbRedo = ((global::Dalvatia.CtrlButton)(target));
+                this.RectColorF = ((global::System.Windows.Shapes.Rectangle)(target));
                 return;
             }
             if ((connectionId == 206))
             {
-                this.cbMove = ((global::Dalvatia.CtrlButton)(target));
+                this.labColorF = ((global::System.Windows.Controls.Label)(target));
                 return;
             }
             if ((connectionId == 207))
             {
-                this.cbWindows = ((global::Dalvatia.CtrlButton)(target));
+                this.cbErase = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 208))
             {
-                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 209))
             {
-                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 210))
             {
-                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
                 return;
             }
             if ((connectionId == 211))
             {
-                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                this.cbUndo = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 212))
             {
-                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                this.cbRedo = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 213))
             {
-                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                this.cbMove = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 214))
             {
-                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                this.cbWindows = ((global::Dalvatia.CtrlButton)(target));
                 return;
             }
             if ((connectionId == 215))
@@ -1177,30 +1177,65 @@ namespace Dalvatia
             }
             if ((connectionId == 220))
             {
-                this.P11 = ((global::System.Windows.Controls.StackPanel)(target));
+                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
                 return;
             }
             if ((connectionId == 221))
             {
-                this.cbNavigation = ((global::Dalvatia.CtrlButton)(target));
+                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
                 return;
             }
             if ((connectionId == 222))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
                 return;
             }
             if ((connectionId == 223))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
                 return;
             }
             if ((connectionId == 224))
             {
-                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
                 return;
             }
             if ((connectionId == 225))
+            {
+                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                return;
+            }
+            if ((connectionId == 226))
+            {
+                ((global::System.Windows.Controls.Button)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butKey_Click);
+                return;
+            }
+            if ((connectionId == 227))
+            {
+                this.P11 = ((global::System.Windows.Controls.StackPanel)(target));
+                return;
+            }
+            if ((connectionId == 228))
+            {
+                this.cbNavigation = ((global::Dalvatia.CtrlButton)(target));
+                return;
+            }
+            if ((connectionId == 229))
+            {
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                return;
+            }
+            if ((connectionId == 230))
+            {
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                return;
+            }
+            if ((connectionId == 231))
+            {
+                ((global::System.Windows.Controls.MenuItem)(target)).Click += new global::System.Windows.RoutedEventHandler(this.butMenu_ClickTB);
+                return;
+            }
+            if ((connectionId == 232))
             {
                 this.cbGoup = ((global::Dalvatia.CtrlButton)(target));
                 return;
