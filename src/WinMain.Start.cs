@@ -52,6 +52,7 @@ namespace Dalvatia
             ModMain.m_analyzer.ResultsUpdated += (sender, e) => this.m_analyzer_ResultsUpated_sync((InkAnalyzer)sender, e.Status);
 
             this.GetInitOption();
+            this.CanPages.Visibility = ModMain.bolDispPageNum ? Visibility.Visible : Visibility.Collapsed;
             Hashtable systemSet = ModLang.GetSystemSet();
             if (Operators.CompareString(Conversions.ToString(systemSet["Language"]), "", true) == 0)
                 ModLang.strLang = ModMain.GetSettingsC("language", ModLang.strLang);
