@@ -26,7 +26,7 @@ namespace Dalvatia
             this.mOfficeAnnote = new COfficeFileAnnote();
             this.tmClock = new System.Timers.Timer(1000.0);
             this.tmClock.Elapsed += new System.Timers.ElapsedEventHandler(this.t_Elapsed);
-            this.MiniBar = new WinToolbar3(); // MiniBar: the mini toolbar window (late-bound: Show, Visibility, ThumbWin); the lead sets its class here.
+            this.MiniBar = new MiniBar(this);
             this.mPenDownState = new bool[MAXPENCOUNT];
             this.mPenStrokes = new Stroke[MAXPENCOUNT];
             this.mEraserDownState = new bool[MAXERASERCOUNT];
