@@ -159,7 +159,7 @@ namespace Dalvatia
 			this.MyFrame1.Visibility = Visibility.Visible;
 			IsHighlighter = isHL;
 			inkColor = mInkColor;
-			this.cbcolor.ContextMenu.Items[this.cbcolor.ContextMenu.Items.Count - 1] = isHL;
+			((MenuItem)this.cbcolor.ContextMenu.Items[this.cbcolor.ContextMenu.Items.Count - 1]).IsChecked = isHL;
 		}
 		
 		private void TixTB_RunTool(string ToolSign)
