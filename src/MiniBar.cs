@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace Dalvatia
 {
@@ -118,7 +117,7 @@ namespace Dalvatia
             if (LBPageShot.SelectedIndex < 0)
                 return;
             // the board's own page list: choosing its item shows that page
-            NewLateBinding.LateSetComplex(NewLateBinding.LateGet(MainWin, null, "LBPageShot", new object[0], null, null, null), null, "SelectedIndex", new object[] { LBPageShot.SelectedIndex }, null, null, false, true);
+            ((WinMain)MainWin).LBPageShot.SelectedIndex = LBPageShot.SelectedIndex;
             Hide();
             MainWin.Show();
             MainWin.Activate();
