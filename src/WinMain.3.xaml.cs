@@ -119,6 +119,9 @@ namespace Dalvatia
 				CuPage.ChangeSpotLight(1);
 			}
 
+			// the panel opens up only when it is folded ("up"): each call from the menu would lift it again
+			if (Operators.ConditionalCompareObjectEqual(butExp.Tag, "up", true))
+			{
 			CanExit.Height = 155.0D;
 			borExit.Height = 155.0D;
 			gtop = Canvas.GetTop(CanExit);
@@ -130,6 +133,7 @@ namespace Dalvatia
 			butExp.Tag = "down";
 			img = (Image)this.FindResource("ImgsDown2");
 			this.ImgExp.Source = img.Source;
+			}
 
 		}
 
