@@ -325,7 +325,9 @@ namespace Dalvatia
                 if (NewMode != ModMain.opMode.Magnifier)
                     CanMask.Visibility = Visibility.Visible;
                 CanMagn.Visibility = Visibility.Visible;
-                MoveOverMainUi(new Point(ScrW / 2.0, ScrH / 2.0));
+                // the board's message 22 (OnMoveSpotLight) names the point; otherwise the middle of the screen
+                MoveOverMainUi(PossageSpotLigth ? PossagePt : new Point(ScrW / 2.0, ScrH / 2.0));
+                PossageSpotLigth = false;
             }
         }
 
