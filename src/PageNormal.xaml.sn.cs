@@ -341,6 +341,8 @@ namespace Dalvatia
 					}
 				}
 			}
+			// the tool is dragged on the page (the page's DragCanvas moves only children marked so)
+			Pscs.DragCanvas.SetCanBeDragged(this.CurTool, true);
 		}
 	}
 }
