@@ -311,6 +311,10 @@ namespace Dalvatia
 
             // Images, videos, text boxes and players follow the mode; then the back canvas.
             SetControlCursor();
+            // rulers, set squares, protractor: dragged on the page, but the page's Move and Rotate tools take the press (SurveyTool_*)
+            foreach (UIElement ui in myDrapCan0.Children)
+                if (ui is CtrlTriangle45 || ui is CtrlTriangle30 || ui is CtrlAngle || ui is CtrlRuler || ui is CtrlHorizonRuler)
+                    DragCanvas.SetCanBeDragged(ui, NewMode != ModMain.opMode.Move && NewMode != ModMain.opMode.Rotate);
             BackInkCan0.EditingMode = editMode;
             BackInkCan0.Cursor = cur;
             SetInkAttributes();

@@ -341,8 +341,8 @@ namespace Dalvatia
 					}
 				}
 			}
-			// the tool is dragged on the page (the page's DragCanvas moves only children marked so)
-			Pscs.DragCanvas.SetCanBeDragged(this.CurTool, true);
+			// the tool is dragged on the page (the page's DragCanvas moves only children marked so), as SetOpMode says
+			Pscs.DragCanvas.SetCanBeDragged(this.CurTool, this.CuMode != ModMain.opMode.Move && this.CuMode != ModMain.opMode.Rotate);
 		}
 	}
 }
