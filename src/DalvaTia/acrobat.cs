@@ -5,6 +5,7 @@ namespace Acrobat
     [System.Runtime.InteropServices.Guid("9B4CD3E7-4981-101B-9CA8-9240CE2738AE")]
     [System.Runtime.InteropServices.TypeIdentifier()]
     [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface CAcroPDDoc
     {
         
@@ -23,6 +24,7 @@ namespace Acrobat
     }
     
     [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.Guid("9B4CD3EA-4981-101B-9CA8-9240CE2738AE")]
     [System.Runtime.InteropServices.TypeIdentifier()]
     public interface CAcroPDPage
@@ -37,6 +39,7 @@ namespace Acrobat
     }
     
     [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.Guid("9B4CD3EC-4981-101B-9CA8-9240CE2738AE")]
     [System.Runtime.InteropServices.TypeIdentifier()]
     public interface CAcroPoint
@@ -64,6 +67,7 @@ namespace Acrobat
     }
     
     [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.Guid("9B4CD3ED-4981-101B-9CA8-9240CE2738AE")]
     [System.Runtime.InteropServices.TypeIdentifier()]
     public interface CAcroRect
