@@ -289,6 +289,7 @@ namespace Dalvatia
                 me.inkColor = this.mInkColor;
                 me.inkW = this.mInkW;
                 me.PreviewMouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.VPlayer_PreviewMouseLeftButtonDown);
+                me.MPEvent += VideoPEvent;
                 me.ResizeGrip1.MouseEnter += new System.Windows.Input.MouseEventHandler(this.VPlayer_MouseEnter);
                 me.ResizeGrip1.MouseLeave += new System.Windows.Input.MouseEventHandler(this.VPlayer_MouseLeave);
                 me.bt_Max.MouseEnter += new System.Windows.Input.MouseEventHandler(this.VPlayer_MouseEnter);
@@ -323,6 +324,7 @@ namespace Dalvatia
                 System.Windows.Controls.Canvas.SetLeft(me, init_left);
                 System.Windows.Controls.Canvas.SetTop(me, init_top);
                 me.PreviewMouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.VFlash_PreviewMouseLeftButtonDown);
+                me.MPEvent += VideoFlashEvent;
                 me.ResizeGrip1.MouseEnter += new System.Windows.Input.MouseEventHandler(this.VFlash_MouseEnter);
                 me.ResizeGrip1.MouseLeave += new System.Windows.Input.MouseEventHandler(this.VFlash_MouseLeave);
                 me.bt_Max.MouseEnter += new System.Windows.Input.MouseEventHandler(this.VFlash_MouseEnter);
