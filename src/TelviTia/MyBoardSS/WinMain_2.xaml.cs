@@ -274,6 +274,9 @@ namespace Dalvatia
                 case ModMain.opMode.opPenBezier:
                 case ModMain.opMode.opPenSmart:
                 case ModMain.opMode.opVideoCap:
+                case ModMain.opMode.Pencil:
+                case ModMain.opMode.PenHL:
+                case ModMain.opMode.IntelPen:
                     this.oCtrlCanVideo.CurMode = "pen";
                     this.MyDragCan.AllowDragging = true;
                     DragCanvas.SetCanBeDragged(this.oCtrlCanVideo, false);
