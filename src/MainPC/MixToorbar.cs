@@ -438,6 +438,11 @@ namespace Dalvatia {
                     }
                     this.Activate();
                     break;
+                case "officeannote":
+                    if (OfficeAnnoteEvent != null) {
+                        OfficeAnnoteEvent();
+                    }
+                    break;
             }
         }
 

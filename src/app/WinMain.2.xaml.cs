@@ -680,7 +680,12 @@ namespace Dalvatia
         public void StartOfficeAnnote()
         {
             if (mIsOfficeAnnoting)
+            {
+                // A second press puts the ink into the Office file and ends the annotation.
+                InsertOfficeAnnote2File();
+                StopOfficeAnnote();
                 return;
+            }
             try
             {
                 mOldFrame1Background = MyFrame1.Background;
