@@ -609,7 +609,7 @@ namespace Dalvatia
                             sSetup.RBUnRepair.IsChecked = true;
                         }
 
-                        ModLang.InitLang(sSetup, Conversions.ToString(_s["Language"]));
+                        ModLang.InitLang(sSetup, ModLang.strLang);
                         object t = _s["ChangeSize"];
                         if (Operators.ConditionalCompareObjectEqual(t, "100%", true))
                         {
