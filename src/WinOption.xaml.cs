@@ -50,6 +50,12 @@ namespace Dalvatia
 			ti.MouseUp += ti_Click;
 			TreeView1.Items.Add(ti);
 			
+			ti = new System.Windows.Controls.TreeViewItem();
+			ti.Header = "Toolbar Type";
+			ti.Tag = "ToolbarType";
+			ti.MouseUp += ti_Click;
+			TreeView1.Items.Add(ti);
+			
 			Background = (System.Windows.Media.Brush)System.Windows.Application.Current.Resources["LineGBG"];
 			LoadOption();
 			bolLoaded = true;
@@ -98,6 +104,7 @@ namespace Dalvatia
 				rbStd.IsChecked = true;
 			}
 			
+			chkDisPage.IsChecked = ModMain.bolDispPageNum;
 			sldOpac1.Value = Microsoft.VisualBasic.Conversion.Val(ModMain.GetSettingsA("ToolbarOpac1", "0.6"));
 		}
 		private void CheckBox2_Checked(object sender, System.Windows.RoutedEventArgs e)
