@@ -65,7 +65,30 @@ namespace Dalvatia
             // Language, tool menu and the first page (SetSetup makes it as the toolbar's "new" does).
             this.SetSetup(ModLang.strLang, ModMain.RepairS, ModMain.OpenKeyB, ModMain.DetectMinToolbar);
             this.LoadUserName(ModMain.APPPath + @"\UserInfo.xml");
+            foreach (object userName in this.oNameList)
+                this.miUserManage.Items.Add(this.NewUserMenu(Conversions.ToString(userName)));
             this.SetNotifyIco();
+        }
+
+        // A saved user's menu item (as the "newuser" menu adds one): select, edit, delete.
+        private MenuItem NewUserMenu(string userName)
+        {
+            MenuItem layUser = new MenuItem();
+            layUser.Tag = "User";
+            layUser.Header = userName;
+            layUser.Click += this.MenuItem_ClickTB;
+            string[] tags = { "UserSel", "UserEdt", "UserDel" };
+            string[] keys = { "SelectUser", "EditUser", "DelectUser" };
+            for (int i = 0; i <= 2; i++)
+            {
+                MenuItem mii = new MenuItem();
+                mii.Tag = tags[i] + userName;
+                mii.Header = ModLang.RES(keys[i]);
+                mii.IsCheckable = false;
+                mii.Click += this.MenuItem_ClickTB;
+                layUser.Items.Add(mii);
+            }
+            return layUser;
         }
 
         private void WinMain_Loaded(object sender, RoutedEventArgs e)
