@@ -387,7 +387,7 @@ namespace Dalvatia
             }
             else
             {
-                ProjectData.EndApp();
+                EndMe();
             }
         }
 

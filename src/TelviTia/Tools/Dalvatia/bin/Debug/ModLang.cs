@@ -488,6 +488,7 @@ namespace Dalvatia
                 ModMain.OpenKeyB = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(element["KeyBoard"].InnerText, "1", true) == 0, true, false));
                 ModMain.DetectMinToolbar = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(element["DeMinToolBar"].InnerText, "1", true) == 0, true, false));
                 strSize = element["ChangeSize"].InnerText;
+                ModMain.strChangeSize = strSize;
                 hashtable1.Add("Language", strLang);
                 hashtable1.Add("RepairStroke", ModMain.RepairS);
                 hashtable1.Add("KeyBoard", ModMain.OpenKeyB);
