@@ -147,6 +147,12 @@ namespace Dalvatia{
                 {
                     if (hashigherload)
                     {
+                        // The next page fills as its pictures arrive (UpdatePreview).
+                        if (logShows <= 0)
+                        {
+                            this.mPhotos.Clear();
+                            this.mCurPageShows = 0;
+                        }
                         this.SearchMore();
                     }
                     else
