@@ -25,6 +25,7 @@ namespace Dalvatia
                 }
                 else
                 {
+                    SaveImageSearchConfig();
                     DialogResult = true;
                 }
             }
