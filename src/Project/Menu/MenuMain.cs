@@ -61,7 +61,7 @@ namespace Dalvatia
                         if (IsShowPicturePageIdx == true)
                             PicturePage.Visibility = Visibility.Visible;
                         else
-                            PicturePage.Visibility = Visibility.Collapsed;
+                            PicturePage.Visibility = Visibility.Hidden;
                         break;
                     case "cn":
                         ModLang.strLang = "chinese";
