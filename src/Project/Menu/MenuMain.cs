@@ -711,7 +711,7 @@ namespace Dalvatia
                             this.cbcolor.ContextMenu = this.getColorDropMenu(0);
                             this.cbcolorF.ContextMenu = this.getColorDropMenu(1);
 
-                            ModLang.SaveSystemSet(ModLang.strLang, ModMain.RepairS, ModMain.OpenKeyB, Conversions.ToString((sSetup.CB_PenW.SelectedIndex + 1)), sSetup.LB_PenC1.Background.ToString(), Conversions.ToString((sSetup.CB_PenT.SelectedIndex + 1)), Conversions.ToString((sSetup.CB_Page.SelectedIndex + 1)), sSetup.TB_Pic.Text.Trim(), ModMain.DetectMinToolbar, ModMain.strChangeSize);
+                            ModLang.SaveSystemSet(ModLang.strLang, ModMain.RepairS, ModMain.OpenKeyB, Conversions.ToString((sSetup.CB_PenW.SelectedIndex + 1)), (sSetup.LB_PenC1.Background is ImageBrush ? Colors.Transparent.ToString() : sSetup.LB_PenC1.Background.ToString()), Conversions.ToString((sSetup.CB_PenT.SelectedIndex + 1)), Conversions.ToString((sSetup.CB_Page.SelectedIndex + 1)), sSetup.TB_Pic.Text.Trim(), ModMain.DetectMinToolbar, ModMain.strChangeSize);
                         }
                         break;
                     case "pep":
