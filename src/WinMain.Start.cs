@@ -54,8 +54,9 @@ namespace Dalvatia
             this.GetInitOption();
             this.CanPages.Visibility = ModMain.bolDispPageNum ? Visibility.Visible : Visibility.Collapsed;
             Hashtable systemSet = ModLang.GetSystemSet();
-            if (Operators.CompareString(Conversions.ToString(systemSet["Language"]), "", true) == 0)
-                ModLang.strLang = ModMain.GetSettingsC("language", ModLang.strLang);
+            // The language last chosen (menu or setup dialog); Setup.xml's when none was.
+            string setupLang = Conversions.ToString(systemSet["Language"]);
+            ModLang.strLang = ModMain.GetSettingsC("language", setupLang == "" ? ModLang.strLang : setupLang);
             this.mInkColor = (Color)ColorConverter.ConvertFromString(Conversions.ToString(systemSet["PenC"]));
             this.mInkW = Conversions.ToDouble(systemSet["PenW"]) * 2.0;
             this.mInkH = this.mInkW;

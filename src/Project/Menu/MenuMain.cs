@@ -697,6 +697,7 @@ namespace Dalvatia
                             {
                                 ModMain.strChangeSize = "150%";
                             }
+                            ModMain.SaveSettingsC("language", ModLang.strLang);
                             this.SetSetup(ModLang.strLang, ModMain.RepairS, ModMain.OpenKeyB, ModMain.DetectMinToolbar);
                             if (HardwareNotFound)
                             {

@@ -483,13 +483,12 @@ namespace Dalvatia
                 document.Load(MyProject.Application.Info.DirectoryPath + @"\Setup.xml");
                 XmlNode node = document.SelectSingleNode("Setup");
                 XmlElement element = (XmlElement) node;
-                strLang = element["Language"].InnerText;
                 ModMain.RepairS = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(element["RepairStroke"].InnerText, "1", true) == 0, true, false));
                 ModMain.OpenKeyB = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(element["KeyBoard"].InnerText, "1", true) == 0, true, false));
                 ModMain.DetectMinToolbar = Conversions.ToBoolean(Interaction.IIf(Operators.CompareString(element["DeMinToolBar"].InnerText, "1", true) == 0, true, false));
                 strSize = element["ChangeSize"].InnerText;
                 ModMain.strChangeSize = strSize;
-                hashtable1.Add("Language", strLang);
+                hashtable1.Add("Language", element["Language"].InnerText);
                 hashtable1.Add("RepairStroke", ModMain.RepairS);
                 hashtable1.Add("KeyBoard", ModMain.OpenKeyB);
                 hashtable1.Add("PenW", element["PenW"].InnerText);
