@@ -38,8 +38,9 @@ namespace Dalvatia
 				}
 				checked
 				{
-					this.Num = (short)(files.Count / 10);
-					this.NumMod = (short)(files.Count % 10);
+					// A full last page counts as the last (NumMod = 10): Button_Next_Click stops there.
+					this.Num = (short)((files.Count - 1) / 10);
+					this.NumMod = (short)(files.Count - this.Num * 10);
 					this.StrNum = new string[this.Num + 1, 10];
 					for (int i = 0; i < files.Count; i++)
 					{

@@ -217,10 +217,10 @@ if(this.IsWebRes)
 if(!(this.mImageSearchUlity==null))this.mImageSearchUlity.ShowPrePage();}else
 {
 this.Sv2P.ScrollToTop();
-this.photos.Clear();
 double num;
 if(!(Conversions.ToDouble(this.PageId.Text)==1.0))
 {
+this.photos.Clear();
 this.PageId.Text=Conversions.ToString(Conversions.ToDouble(this.PageId.Text)-1.0);
 short num2=0;
 do
@@ -240,10 +240,10 @@ if(this.IsWebRes)
 if(!(this.mImageSearchUlity==null))this.mImageSearchUlity.ShowNextPage();}else
 {
 this.Sv2P.ScrollToTop();
-this.photos.Clear();
 double num;
 if(!(Conversions.ToDouble(this.PageId.Text)==(double)checked(this.Num+1)))
 {
+this.photos.Clear();
 this.PageId.Text=Conversions.ToString(Conversions.ToDouble(this.PageId.Text)+1.0);
 if(Conversions.ToDouble(this.PageId.Text)==(double)checked(this.Num+1))
 {
