@@ -113,6 +113,8 @@ if(this.PicturePage.Visibility==System.Windows.Visibility.Hidden)
 {
 this.PicturePage.Visibility=System.Windows.Visibility.Visible;
 this.TreeViewPic.Items.Clear();
+this.TBInsertKey.Visibility=System.Windows.Visibility.Visible;
+this.TBKeyOk.Visibility=System.Windows.Visibility.Visible;
 this.photos.Clear();
 this.LBPicPageShotDetail.ItemsSource=this.photos;}else
 {
