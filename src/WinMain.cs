@@ -113,6 +113,8 @@ if(this.PicturePage.Visibility==System.Windows.Visibility.Hidden)
 {
 this.PicturePage.Visibility=System.Windows.Visibility.Visible;
 this.TreeViewPic.Items.Clear();
+this.TBInsertKey.Visibility=System.Windows.Visibility.Visible;
+this.TBKeyOk.Visibility=System.Windows.Visibility.Visible;
 this.photos.Clear();
 this.LBPicPageShotDetail.ItemsSource=this.photos;}else
 {
@@ -217,10 +219,10 @@ if(this.IsWebRes)
 if(!(this.mImageSearchUlity==null))this.mImageSearchUlity.ShowPrePage();}else
 {
 this.Sv2P.ScrollToTop();
-this.photos.Clear();
 double num;
 if(!(Conversions.ToDouble(this.PageId.Text)==1.0))
 {
+this.photos.Clear();
 this.PageId.Text=Conversions.ToString(Conversions.ToDouble(this.PageId.Text)-1.0);
 short num2=0;
 do
@@ -240,10 +242,10 @@ if(this.IsWebRes)
 if(!(this.mImageSearchUlity==null))this.mImageSearchUlity.ShowNextPage();}else
 {
 this.Sv2P.ScrollToTop();
-this.photos.Clear();
 double num;
 if(!(Conversions.ToDouble(this.PageId.Text)==(double)checked(this.Num+1)))
 {
+this.photos.Clear();
 this.PageId.Text=Conversions.ToString(Conversions.ToDouble(this.PageId.Text)+1.0);
 if(Conversions.ToDouble(this.PageId.Text)==(double)checked(this.Num+1))
 {

@@ -61,7 +61,7 @@ namespace Dalvatia
                         if (IsShowPicturePageIdx == true)
                             PicturePage.Visibility = Visibility.Visible;
                         else
-                            PicturePage.Visibility = Visibility.Collapsed;
+                            PicturePage.Visibility = Visibility.Hidden;
                         break;
                     case "cn":
                         ModLang.strLang = "chinese";
@@ -609,7 +609,7 @@ namespace Dalvatia
                             sSetup.RBUnRepair.IsChecked = true;
                         }
 
-                        ModLang.InitLang(sSetup, Conversions.ToString(_s["Language"]));
+                        ModLang.InitLang(sSetup, ModLang.strLang);
                         object t = _s["ChangeSize"];
                         if (Operators.ConditionalCompareObjectEqual(t, "100%", true))
                         {
@@ -697,6 +697,7 @@ namespace Dalvatia
                             {
                                 ModMain.strChangeSize = "150%";
                             }
+                            ModMain.SaveSettingsC("language", ModLang.strLang);
                             this.SetSetup(ModLang.strLang, ModMain.RepairS, ModMain.OpenKeyB, ModMain.DetectMinToolbar);
                             if (HardwareNotFound)
                             {
@@ -711,7 +712,7 @@ namespace Dalvatia
                             this.cbcolor.ContextMenu = this.getColorDropMenu(0);
                             this.cbcolorF.ContextMenu = this.getColorDropMenu(1);
 
-                            ModLang.SaveSystemSet(ModLang.strLang, ModMain.RepairS, ModMain.OpenKeyB, Conversions.ToString((sSetup.CB_PenW.SelectedIndex + 1)), sSetup.LB_PenC1.Background.ToString(), Conversions.ToString((sSetup.CB_PenT.SelectedIndex + 1)), Conversions.ToString((sSetup.CB_Page.SelectedIndex + 1)), sSetup.TB_Pic.Text.Trim(), ModMain.DetectMinToolbar, ModMain.strChangeSize);
+                            ModLang.SaveSystemSet(ModLang.strLang, ModMain.RepairS, ModMain.OpenKeyB, Conversions.ToString((sSetup.CB_PenW.SelectedIndex + 1)), (sSetup.LB_PenC1.Background is ImageBrush ? Colors.Transparent.ToString() : sSetup.LB_PenC1.Background.ToString()), Conversions.ToString((sSetup.CB_PenT.SelectedIndex + 1)), Conversions.ToString((sSetup.CB_Page.SelectedIndex + 1)), sSetup.TB_Pic.Text.Trim(), ModMain.DetectMinToolbar, ModMain.strChangeSize);
                         }
                         break;
                     case "pep":
