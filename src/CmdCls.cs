@@ -69,13 +69,20 @@ namespace Dalvatia
         private class ImgCanStep : Step
         {
             public DragCanvas Can;
+            // shapes drawn on an ink canvas (geometric shapes, rectangles, ellipses) go back there
+            public InkCanvas InkCan;
             public UIElement Element;
             public double Left;
             public double Top;
 
             public override void Undo(CmdCls cmd)
             {
-                Can.Children.Remove(Element);
+                if (Element is BaseSp)
+                    ((BaseSp)Element).RemoveFromParent();
+                else if (InkCan != null)
+                    InkCan.Children.Remove(Element);
+                else
+                    Can.Children.Remove(Element);
                 if (cmd.mPage.ActInkCan == Element)
                 {
                     cmd.mPage.ActInkCan = cmd.mPage.BackInkCan0;
@@ -84,6 +91,17 @@ namespace Dalvatia
 
             public override void Redo(CmdCls cmd)
             {
+                if (Element is BaseSp)
+                {
+                    ((BaseSp)Element).AddtoParent(false);
+                    return;
+                }
+                if (InkCan != null)
+                {
+                    if (!InkCan.Children.Contains(Element))
+                        InkCan.Children.Add(Element);
+                    return;
+                }
                 if (!Can.Children.Contains(Element))
                 {
                     Can.Children.Add(Element);
@@ -163,6 +181,15 @@ namespace Dalvatia
                 return;
             }
             Record(new ImgCanStep { Can = can, Element = el, Left = left, Top = top });
+        }
+
+        public void RecImgCan(InkCanvas can, UIElement el, double left, double top)
+        {
+            if (mApplying)
+            {
+                return;
+            }
+            Record(new ImgCanStep { InkCan = can, Element = el, Left = left, Top = top });
         }
 
         public void RecShpAdj(BaseSp shp, ArrayList oldPts, ArrayList newPts)

@@ -475,6 +475,7 @@ true}));
 				Canvas.SetBottom(this.CanPlaybackToolbar, 30);
 				SldPlaySpeed.Value = Conversion.Val(ModMain.GetSettingsC("PlaybackSpeed", "0.5"));
 				CanPlaybackToolbar.Visibility = System.Windows.Visibility.Visible;
+				CuPage.NewCmdCls.PlaybackSpeed = SldPlaySpeed.Value * 1000;
 				CuPage.NewCmdCls.bolPlay = true;
 			}
 			else

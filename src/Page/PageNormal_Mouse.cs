@@ -194,7 +194,7 @@ namespace Dalvatia
                     return;
                 }
                 SpCls.ShowCtrlPoint(true);
-                NewCmdCls.RecImgCan(myDrapCan0, SpCls, 0d, 0d);
+                NewCmdCls.RecImgCan(BackInkCan0, SpCls, 0d, 0d);
                 ModMain.bolEdited = true;
                 e.Handled = true;
             }
@@ -217,7 +217,7 @@ namespace Dalvatia
                     CuShape = null;
                     return;
                 }
-                NewCmdCls.RecImgCan(myDrapCan0, CuShape, InkCanvas.GetLeft(CuShape), InkCanvas.GetTop(CuShape));
+                NewCmdCls.RecImgCan(ActInkCan, CuShape, InkCanvas.GetLeft(CuShape), InkCanvas.GetTop(CuShape));
                 ModMain.bolEdited = true;
                 e.Handled = true;
             }
