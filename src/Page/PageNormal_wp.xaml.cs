@@ -46,7 +46,7 @@ namespace Dalvatia
 			if (inkObjs.GetType().IsAssignableFrom(typeof(System.Windows.Shapes.Ellipse)))
 			{
 				R = (System.Windows.Shapes.Shape)inkObjs;
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					ActInkCan.Children.Remove(R);
 				}
@@ -67,7 +67,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spEllipse)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spEllipse)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.UIElement)inkObjs);
@@ -79,7 +79,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spCircle)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spCircle)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.UIElement)inkObjs);
@@ -91,7 +91,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spCircle2)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spCircle2)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.UIElement)inkObjs);
@@ -103,7 +103,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spCircle3)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spCircle3)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.UIElement)inkObjs);
@@ -115,7 +115,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spCooidinate)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spCooidinate)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((spCooidinate)inkObjs);
@@ -127,7 +127,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spParallelogram)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spParallelogram)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.Shapes.Shape)inkObjs);
@@ -139,7 +139,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spRegPolygon)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spRegPolygon)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.Shapes.Shape)inkObjs);
@@ -151,7 +151,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spPolyon)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spPolyon)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.Shapes.Shape)inkObjs);
@@ -163,7 +163,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spSquare)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spSquare)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.Shapes.Shape)inkObjs);
@@ -175,7 +175,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spRectangle)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spRectangle)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.Shapes.Shape)inkObjs);
@@ -187,7 +187,7 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spTriangle)))
 			{
-				if (CuMode == ModMain.opMode.EraseStroke)
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
 				{
 					((spTriangle)inkObjs).RemoveCtrlPoint();
 					ActInkCan.Children.Remove((System.Windows.Shapes.Shape)inkObjs);

@@ -372,6 +372,7 @@ namespace Dalvatia
                         VisualTreeHelper.HitTest(ActInkCan, FilterCallback, ResultCallback, new PointHitTestParameters(Mouse.GetPosition(ActInkCan)));
 
                     break;
+                case ModMain.opMode.Rotate:
                 case ModMain.opMode.Graphic:
                 case ModMain.opMode.Movie:
                 case ModMain.opMode.Flash:
@@ -512,7 +513,7 @@ namespace Dalvatia
             if (target.GetType().IsAssignableFrom(typeof(Ellipse)))
             {
                 R = (Shape)target;
-                if (CuMode == ModMain.opMode.EraseStroke)
+                if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
                     ActInkCan.Children.Remove(R);
                 else if (CuMode == ModMain.opMode.Fill)
                     R.Fill = new SolidColorBrush(mInkColorF);
