@@ -350,6 +350,7 @@ namespace Dalvatia
 
                     break;
                 case ModMain.opMode.Rectangle:
+                case ModMain.opMode.Ellipse:
                     nowOP.X = nowOP.X + 7d;
                     nowOP.Y = nowOP.Y + 7d;
                     if (nowOP == op)

@@ -457,12 +457,12 @@ namespace Dalvatia
                         this.Visibility = Visibility.Visible;
                         MyFrame1.Visibility = Visibility.Visible;
                         cbErase.Tag = "Pen";
+                        IsHighlighter = true;
                         cbMouseLeftButtonUpTB("Pen", cbPen);
 
                         if (WindowState == WindowState.Minimized)
                             WindowState = WindowState.Normal;
 
-                        IsHighlighter = true;
                         Activate();
                     }
                     else if (keypad == (IntPtr)4) // 按白色動作
