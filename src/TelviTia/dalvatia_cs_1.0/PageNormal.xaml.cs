@@ -185,6 +185,9 @@ namespace Dalvatia
                 }
 
                 case ModMain.opMode.arPen:
+                case ModMain.opMode.IntelPen:
+                case ModMain.opMode.zineng:
+                case ModMain.opMode.multipen:
                 {
                     short o;
                     var loopTo3 = checked(((Panel)myDrapCan0).Children.Count - 1);
