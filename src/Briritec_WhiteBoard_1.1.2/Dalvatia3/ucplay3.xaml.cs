@@ -165,7 +165,7 @@ namespace Dalvatia
                                 foreach (object itm in BackInkCan0.Children)
                                 {
                                     string tmpName = itm.GetType().Name;
-                                    if (string.Compare(tmpName, "SpPoint", true) == 0)
+                                    if (string.Compare(tmpName, "SpPoint", true) == 0 || !(itm is BaseSp))
                                         continue;
                                     for (int i = 0, loopTo = ((BaseSp)itm).pts.Count - 1; i <= loopTo; i++)
                                         ((BaseSp)itm).pts[i] = new Point(((Point)((BaseSp)itm).pts[i]).X + nowOP.X - op.X + currentCVSleft, ((Point)((BaseSp)itm).pts[i]).Y);
@@ -248,7 +248,7 @@ namespace Dalvatia
                                 foreach (object itm in BackInkCan0.Children)
                                 {
                                     string tmpName = itm.GetType().Name;
-                                    if (string.Compare(tmpName, "SpPoint", true) == 0)
+                                    if (string.Compare(tmpName, "SpPoint", true) == 0 || !(itm is BaseSp))
                                         continue;
                                     for (int i = 0, loopTo1 = ((BaseSp)itm).pts.Count - 1; i <= loopTo1; i++)
                                         ((BaseSp)itm).pts[i] = new Point(((Point)((BaseSp)itm).pts[i]).X, ((Point)((BaseSp)itm).pts[i]).Y + nowOP.Y - op.Y + currentCVStop);
