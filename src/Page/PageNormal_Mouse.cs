@@ -28,6 +28,8 @@ namespace Dalvatia
         {
             ActInkCan = (InkCanvas)sender;
             ModMain.opMode m = CuMode;
+            // each press is an erasing gesture of its own for the undo recorder (RecInk)
+            intEraseCount++;
 
             if (m == ModMain.opMode.Text)
             {
