@@ -58,12 +58,16 @@ namespace Dalvatia
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(System.Windows.Shapes.Line)))
 			{
-				ActInkCan.Children.Remove((System.Windows.Shapes.Line)inkObjs);
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
+					ActInkCan.Children.Remove((System.Windows.Shapes.Line)inkObjs);
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spLine)))
 			{
-				((spLine)inkObjs).RemoveCtrlPoint();
-				ActInkCan.Children.Remove((System.Windows.UIElement)inkObjs);
+				if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
+				{
+					((spLine)inkObjs).RemoveCtrlPoint();
+					ActInkCan.Children.Remove((System.Windows.UIElement)inkObjs);
+				}
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(spEllipse)))
 			{
