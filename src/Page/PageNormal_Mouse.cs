@@ -28,6 +28,8 @@ namespace Dalvatia
         {
             ActInkCan = (InkCanvas)sender;
             ModMain.opMode m = CuMode;
+            // each press is an erasing gesture of its own for the undo recorder (RecInk)
+            intEraseCount++;
 
             if (m == ModMain.opMode.Text)
             {
@@ -194,7 +196,7 @@ namespace Dalvatia
                     return;
                 }
                 SpCls.ShowCtrlPoint(true);
-                NewCmdCls.RecImgCan(myDrapCan0, SpCls, 0d, 0d);
+                NewCmdCls.RecImgCan(BackInkCan0, SpCls, 0d, 0d);
                 ModMain.bolEdited = true;
                 e.Handled = true;
             }
@@ -217,7 +219,7 @@ namespace Dalvatia
                     CuShape = null;
                     return;
                 }
-                NewCmdCls.RecImgCan(myDrapCan0, CuShape, InkCanvas.GetLeft(CuShape), InkCanvas.GetTop(CuShape));
+                NewCmdCls.RecImgCan(ActInkCan, CuShape, InkCanvas.GetLeft(CuShape), InkCanvas.GetTop(CuShape));
                 ModMain.bolEdited = true;
                 e.Handled = true;
             }

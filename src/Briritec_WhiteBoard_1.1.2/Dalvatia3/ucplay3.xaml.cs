@@ -165,7 +165,7 @@ namespace Dalvatia
                                 foreach (object itm in BackInkCan0.Children)
                                 {
                                     string tmpName = itm.GetType().Name;
-                                    if (string.Compare(tmpName, "SpPoint", true) == 0)
+                                    if (string.Compare(tmpName, "SpPoint", true) == 0 || !(itm is BaseSp))
                                         continue;
                                     for (int i = 0, loopTo = ((BaseSp)itm).pts.Count - 1; i <= loopTo; i++)
                                         ((BaseSp)itm).pts[i] = new Point(((Point)((BaseSp)itm).pts[i]).X + nowOP.X - op.X + currentCVSleft, ((Point)((BaseSp)itm).pts[i]).Y);
@@ -248,7 +248,7 @@ namespace Dalvatia
                                 foreach (object itm in BackInkCan0.Children)
                                 {
                                     string tmpName = itm.GetType().Name;
-                                    if (string.Compare(tmpName, "SpPoint", true) == 0)
+                                    if (string.Compare(tmpName, "SpPoint", true) == 0 || !(itm is BaseSp))
                                         continue;
                                     for (int i = 0, loopTo1 = ((BaseSp)itm).pts.Count - 1; i <= loopTo1; i++)
                                         ((BaseSp)itm).pts[i] = new Point(((Point)((BaseSp)itm).pts[i]).X, ((Point)((BaseSp)itm).pts[i]).Y + nowOP.Y - op.Y + currentCVStop);
@@ -350,6 +350,7 @@ namespace Dalvatia
 
                     break;
                 case ModMain.opMode.Rectangle:
+                case ModMain.opMode.Ellipse:
                     nowOP.X = nowOP.X + 7d;
                     nowOP.Y = nowOP.Y + 7d;
                     if (nowOP == op)
@@ -372,6 +373,7 @@ namespace Dalvatia
                         VisualTreeHelper.HitTest(ActInkCan, FilterCallback, ResultCallback, new PointHitTestParameters(Mouse.GetPosition(ActInkCan)));
 
                     break;
+                case ModMain.opMode.Rotate:
                 case ModMain.opMode.Graphic:
                 case ModMain.opMode.Movie:
                 case ModMain.opMode.Flash:
@@ -512,7 +514,7 @@ namespace Dalvatia
             if (target.GetType().IsAssignableFrom(typeof(Ellipse)))
             {
                 R = (Shape)target;
-                if (CuMode == ModMain.opMode.EraseStroke)
+                if (CuMode == ModMain.opMode.EraseStroke || CuMode == ModMain.opMode.EraseObject)
                     ActInkCan.Children.Remove(R);
                 else if (CuMode == ModMain.opMode.Fill)
                     R.Fill = new SolidColorBrush(mInkColorF);
