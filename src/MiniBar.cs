@@ -117,8 +117,8 @@ namespace Dalvatia
         {
             if (LBPageShot.SelectedIndex < 0)
                 return;
-            // the board's own page list: choosing its item shows that page
-            NewLateBinding.LateSetComplex(NewLateBinding.LateGet(MainWin, null, "LBPageShot", new object[0], null, null, null), null, "SelectedIndex", new object[] { LBPageShot.SelectedIndex }, null, null, false, true);
+            // the board's own page list (internal, so not late-bound): choosing its item shows that page
+            ((WinMain)MainWin).LBPageShot.SelectedIndex = LBPageShot.SelectedIndex;
             Hide();
             MainWin.Show();
             MainWin.Activate();
