@@ -108,6 +108,16 @@ namespace Dalvatia
             BackInkCan0.StrokesReplaced += BackInkCan0_StrokesReplaced;
             ActInkCan = BackInkCan0;
             NewCmdCls = new CmdCls(this);
+            // The page's context menu (MenuItem_Click): show/hide the toolbar, save the active ink canvas as a picture.
+            ContextMenu = new ContextMenu();
+            foreach (string miTag in new string[] { "showtoolbar", "saveas" })
+            {
+                MenuItem mi = new MenuItem();
+                mi.Tag = miTag;
+                mi.Header = ModLang.RES(miTag == "saveas" ? "SaveAs" : "ShowHideToolbar");
+                mi.Click += MenuItem_Click;
+                ContextMenu.Items.Add(mi);
+            }
         }
 
         // A page that is shown (new, opened from a file, or again) takes the main window's tool.
