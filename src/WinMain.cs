@@ -272,7 +272,7 @@ num=9.0;
 while(!((double)num2>num));}
 }
 }}catch(Exception ex){ProjectData.SetProjectError(ex);Exception ex11=ex;MessageBox.Show(ex11.Message,"翻动下一页时出现错误");ProjectData.ClearProjectError();}}
-private void PageIdxcb_Click(object sender,System.Windows.RoutedEventArgs e)
+private void PageIdxcb_Click(object sender,System.Windows.Input.MouseButtonEventArgs e)
 {
 CtrlButton mCb=(CtrlButton)sender;
 short mSelIdx=checked((short)this.LBPageShot.SelectedIndex);
