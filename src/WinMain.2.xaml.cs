@@ -73,6 +73,8 @@ namespace Dalvatia
                     tmpRc.top = InkCanvas.GetTop(rc);
                     tmpRc.stk = ((SolidColorBrush)rc.Stroke).Color.ToString();
                     tmpRc.thick = rc.StrokeThickness;
+                    if (rc.Fill != null)
+                        tmpRc.fil = ((SolidColorBrush)rc.Fill).Color.ToString();
                     tmpRc.radx = rc.RadiusX;
                     tmpRc.rady = rc.RadiusY;
                     tmp.Add(tmpRc);
@@ -91,6 +93,8 @@ namespace Dalvatia
                         tmpRc.top = InkCanvas.GetTop(rc);
                         tmpRc.stk = ((SolidColorBrush)rc.Stroke).Color.ToString();
                         tmpRc.thick = rc.StrokeThickness;
+                        if (rc.Fill != null)
+                            tmpRc.fil = ((SolidColorBrush)rc.Fill).Color.ToString();
                         tmp.Add(tmpRc);
                     }
                 }
