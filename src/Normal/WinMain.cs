@@ -43,7 +43,8 @@ namespace Dalvatia
 			short CuPageIndex = unchecked(checked((short)(this.CuPageIndex - 1)));
 			if (!(CuPageIndex < 0))
 			{
-				this.ShowPage(CuPageIndex, true);
+				// through the thumbnail list, as ShowFirstPage: its selection follows the page shown
+				this.LBPageShot.SelectedIndex = (int)CuPageIndex;
 			}
 		}
 
@@ -58,7 +59,7 @@ namespace Dalvatia
 			short CuPageIndex = checked((short)(this.CuPageIndex + 1));
 			if (!(CuPageIndex > unchecked(checked(this.ArrPages.Count - 1))))
 			{
-				this.ShowPage(CuPageIndex, true);
+				this.LBPageShot.SelectedIndex = (int)CuPageIndex;
 			}
 		}
 
