@@ -298,7 +298,7 @@ namespace Dalvatia
             var bitmapTmp = new System.Drawing.Bitmap(fnTmp);
             g.DrawImage(bitmapTmp, 0, 0);
             g.Dispose();
-            bitmap.Save(fn, System.Drawing.Imaging.ImageFormat.Png);
+            bitmap.Save(fn, imgtye == "jpg" ? System.Drawing.Imaging.ImageFormat.Jpeg : imgtye == "bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
         }
 
         /// <summary>
