@@ -108,16 +108,14 @@ namespace Dalvatia
             BackInkCan0.StrokesReplaced += BackInkCan0_StrokesReplaced;
             ActInkCan = BackInkCan0;
             NewCmdCls = new CmdCls(this);
-            // The page's context menu (MenuItem_Click): show/hide the toolbar, save the active ink canvas as a picture.
+            // The page's context menu (MenuItem_Click): save the active ink canvas as a picture ("showtoolbar" has no
+            // toolbar to show: TogShowToolBar is empty).
+            MenuItem miSaveAs = new MenuItem();
+            miSaveAs.Tag = "saveas";
+            miSaveAs.Header = ModLang.RES("SaveAs");
+            miSaveAs.Click += MenuItem_Click;
             ContextMenu = new ContextMenu();
-            foreach (string miTag in new string[] { "showtoolbar", "saveas" })
-            {
-                MenuItem mi = new MenuItem();
-                mi.Tag = miTag;
-                mi.Header = ModLang.RES(miTag == "saveas" ? "SaveAs" : "ShowHideToolbar");
-                mi.Click += MenuItem_Click;
-                ContextMenu.Items.Add(mi);
-            }
+            ContextMenu.Items.Add(miSaveAs);
         }
 
         // A page that is shown (new, opened from a file, or again) takes the main window's tool.
