@@ -43,7 +43,8 @@ namespace Dalvatia
 			short CuPageIndex = unchecked(checked((short)(this.CuPageIndex - 1)));
 			if (!(CuPageIndex < 0))
 			{
-				// through the thumbnail list, as ShowFirstPage: its selection follows the page shown
+				this.ShowPage(CuPageIndex, true);
+				// the thumbnail list's selection follows the page shown (as in ShowFirstPage): the page bar acts on it
 				this.LBPageShot.SelectedIndex = (int)CuPageIndex;
 			}
 		}
@@ -59,6 +60,7 @@ namespace Dalvatia
 			short CuPageIndex = checked((short)(this.CuPageIndex + 1));
 			if (!(CuPageIndex > unchecked(checked(this.ArrPages.Count - 1))))
 			{
+				this.ShowPage(CuPageIndex, true);
 				this.LBPageShot.SelectedIndex = (int)CuPageIndex;
 			}
 		}
