@@ -108,6 +108,14 @@ namespace Dalvatia
             BackInkCan0.StrokesReplaced += BackInkCan0_StrokesReplaced;
             ActInkCan = BackInkCan0;
             NewCmdCls = new CmdCls(this);
+            // The page's context menu (MenuItem_Click): save the active ink canvas as a picture ("showtoolbar" has no
+            // toolbar to show: TogShowToolBar is empty).
+            MenuItem miSaveAs = new MenuItem();
+            miSaveAs.Tag = "saveas";
+            miSaveAs.Header = ModLang.RES("SaveAs");
+            miSaveAs.Click += MenuItem_Click;
+            ContextMenu = new ContextMenu();
+            ContextMenu.Items.Add(miSaveAs);
         }
 
         // A page that is shown (new, opened from a file, or again) takes the main window's tool.

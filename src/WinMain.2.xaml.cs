@@ -73,6 +73,8 @@ namespace Dalvatia
                     tmpRc.top = InkCanvas.GetTop(rc);
                     tmpRc.stk = ((SolidColorBrush)rc.Stroke).Color.ToString();
                     tmpRc.thick = rc.StrokeThickness;
+                    if (rc.Fill != null)
+                        tmpRc.fil = ((SolidColorBrush)rc.Fill).Color.ToString();
                     tmpRc.radx = rc.RadiusX;
                     tmpRc.rady = rc.RadiusY;
                     tmp.Add(tmpRc);
@@ -91,6 +93,8 @@ namespace Dalvatia
                         tmpRc.top = InkCanvas.GetTop(rc);
                         tmpRc.stk = ((SolidColorBrush)rc.Stroke).Color.ToString();
                         tmpRc.thick = rc.StrokeThickness;
+                        if (rc.Fill != null)
+                            tmpRc.fil = ((SolidColorBrush)rc.Fill).Color.ToString();
                         tmp.Add(tmpRc);
                     }
                 }
@@ -294,7 +298,7 @@ namespace Dalvatia
             var bitmapTmp = new System.Drawing.Bitmap(fnTmp);
             g.DrawImage(bitmapTmp, 0, 0);
             g.Dispose();
-            bitmap.Save(fn, System.Drawing.Imaging.ImageFormat.Png);
+            bitmap.Save(fn, imgtye == "jpg" ? System.Drawing.Imaging.ImageFormat.Jpeg : imgtye == "bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
         }
 
         /// <summary>

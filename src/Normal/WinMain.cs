@@ -44,6 +44,8 @@ namespace Dalvatia
 			if (!(CuPageIndex < 0))
 			{
 				this.ShowPage(CuPageIndex, true);
+				// the thumbnail list's selection follows the page shown (as in ShowFirstPage): the page bar acts on it
+				this.LBPageShot.SelectedIndex = (int)CuPageIndex;
 			}
 		}
 
@@ -59,6 +61,7 @@ namespace Dalvatia
 			if (!(CuPageIndex > unchecked(checked(this.ArrPages.Count - 1))))
 			{
 				this.ShowPage(CuPageIndex, true);
+				this.LBPageShot.SelectedIndex = (int)CuPageIndex;
 			}
 		}
 
