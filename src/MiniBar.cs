@@ -44,6 +44,7 @@ namespace Dalvatia
             butPages.Click += butPages_Click;
             panel.Children.Add(butPages);
             Content = panel;
+            Closing += MiniBar_Closing;
         }
 
         /// <summary>The page thumbnails.</summary>
@@ -69,6 +70,13 @@ namespace Dalvatia
                 mThumbWin.Topmost = true;
                 mThumbWin.Show();
             }
+        }
+
+        // Closing it brings the board back, as "TelviTia" does: a closed window could not be shown again by "minibar".
+        private void MiniBar_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = true;
+            butBoard_Click(sender, null);
         }
     }
 
