@@ -379,12 +379,6 @@ namespace Dalvatia
                         BackInkCan0.Background = new SolidColorBrush(Color.FromArgb(3, 255, 255, 255));
                     else
                         BackInkCan0.Background = Brushes.Transparent;
-                    if (value == ModMain.BgMode.BgTransp || value == ModMain.BgMode.BgTransp_semi)
-                    {
-                        // The desktop shows through the window (AllowsTransparency); fully transparent pixels let the mouse through.
-                        MWin.Background = Brushes.Transparent;
-                        MWin.MyFrame1.Background = Brushes.Transparent;
-                    }
                     mBgMode = value;
                 }
                 else
