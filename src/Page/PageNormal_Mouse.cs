@@ -88,7 +88,7 @@ namespace Dalvatia
                 BackInkCan0.CaptureMouse();
                 e.Handled = true;
             }
-            else if (m == ModMain.opMode.Rect || m == ModMain.opMode.Rectangle || m == ModMain.opMode.Ellipse)
+            else if (m == ModMain.opMode.Rect || m == ModMain.opMode.Ellipse)
             {
                 op = Mouse.GetPosition(ActInkCan);
                 op.X = op.X + 7d;
@@ -117,15 +117,15 @@ namespace Dalvatia
                 VisualTreeHelper.HitTest(ActInkCan, FilterCallback, ResultCallback, new PointHitTestParameters(e.GetPosition(ActInkCan)));
                 ModMain.bolEdited = true;
             }
-            else if (m == ModMain.opMode.Drag || m == ModMain.opMode.Move || m == ModMain.opMode.MoveVas)
+            else if (m == ModMain.opMode.Move)
             {
                 op = Mouse.GetPosition(myDrapCan0);
                 bolDrawing = true;
                 ActInkCan.CaptureMouse();
             }
-            else if (m == ModMain.opMode.Rotate || m == ModMain.opMode.Graphic || m == ModMain.opMode.Movie || m == ModMain.opMode.Flash)
+            else if (m == ModMain.opMode.Rotate)
             {
-                if (m == ModMain.opMode.Rotate && ActInkCan == BackInkCan0)
+                if (ActInkCan == BackInkCan0)
                     HideShpCtrl(e);
                 else
                 {
@@ -200,7 +200,7 @@ namespace Dalvatia
                 ModMain.bolEdited = true;
                 e.Handled = true;
             }
-            else if (m == ModMain.opMode.Rect || m == ModMain.opMode.Rectangle || m == ModMain.opMode.Ellipse)
+            else if (m == ModMain.opMode.Rect || m == ModMain.opMode.Ellipse)
             {
                 if (!bolDrawing || CuShape == null)
                     return;
@@ -223,12 +223,12 @@ namespace Dalvatia
                 ModMain.bolEdited = true;
                 e.Handled = true;
             }
-            else if (m == ModMain.opMode.Drag || m == ModMain.opMode.Move || m == ModMain.opMode.MoveVas)
+            else if (m == ModMain.opMode.Move)
             {
                 bolDrawing = false;
                 ActInkCan.ReleaseMouseCapture();
             }
-            else if (m == ModMain.opMode.Rotate || m == ModMain.opMode.Graphic || m == ModMain.opMode.Movie || m == ModMain.opMode.Flash)
+            else if (m == ModMain.opMode.Rotate)
             {
                 if (!mCanManObject)
                     return;
@@ -241,14 +241,10 @@ namespace Dalvatia
 
         private bool IsShpMode(ModMain.opMode m)
         {
-            return m == ModMain.opMode.ShpLine || m == ModMain.opMode.Line || m == ModMain.opMode.UpLine
-                || m == ModMain.opMode.ShpRectangle || m == ModMain.opMode.InkRect
-                || m == ModMain.opMode.ShpSquare
-                || m == ModMain.opMode.ShpEllipse || m == ModMain.opMode.InkEllipse
-                || m == ModMain.opMode.ShpCircle || m == ModMain.opMode.InkRadius
-                || m == ModMain.opMode.ShpCircle2
-                || m == ModMain.opMode.ShpRegPolygon || m == ModMain.opMode.InkPolygon
-                || m == ModMain.opMode.ShpCoordinate
+            return m == ModMain.opMode.ShpLine || m == ModMain.opMode.Line
+                || m == ModMain.opMode.ShpRectangle || m == ModMain.opMode.ShpSquare
+                || m == ModMain.opMode.ShpEllipse || m == ModMain.opMode.ShpCircle || m == ModMain.opMode.ShpCircle2
+                || m == ModMain.opMode.ShpRegPolygon || m == ModMain.opMode.ShpCoordinate
                 || m == ModMain.opMode.ShpTriangle || m == ModMain.opMode.ShpCircle3 || m == ModMain.opMode.ShpParallelogram;
         }
 
@@ -257,7 +253,7 @@ namespace Dalvatia
         {
             InkCanvas can = BackInkCan0;
             mShpPtsNeeded = 2;
-            if (m == ModMain.opMode.ShpRectangle || m == ModMain.opMode.InkRect)
+            if (m == ModMain.opMode.ShpRectangle)
             {
                 spRectangle s = new spRectangle(ref can);
                 s.CtrlChangeBegin += Shp_CtrlChangeBegin;
@@ -271,14 +267,14 @@ namespace Dalvatia
                 s.CtrlChangeEnd += Shp_CtrlChangeEnd;
                 return s;
             }
-            if (m == ModMain.opMode.ShpEllipse || m == ModMain.opMode.InkEllipse)
+            if (m == ModMain.opMode.ShpEllipse)
             {
                 spEllipse s = new spEllipse(ref can);
                 s.CtrlChangeBegin += Shp_CtrlChangeBegin;
                 s.CtrlChangeEnd += Shp_CtrlChangeEnd;
                 return s;
             }
-            if (m == ModMain.opMode.ShpCircle || m == ModMain.opMode.InkRadius)
+            if (m == ModMain.opMode.ShpCircle)
             {
                 spCircle s = new spCircle(ref can);
                 s.CtrlChangeBegin += Shp_CtrlChangeBegin;
@@ -292,7 +288,7 @@ namespace Dalvatia
                 s.CtrlChangeEnd += Shp_CtrlChangeEnd;
                 return s;
             }
-            if (m == ModMain.opMode.ShpRegPolygon || m == ModMain.opMode.InkPolygon)
+            if (m == ModMain.opMode.ShpRegPolygon)
             {
                 spRegPolygon s = new spRegPolygon(ref can);
                 s.CtrlChangeBegin += Shp_CtrlChangeBegin;
