@@ -177,7 +177,7 @@ namespace Dalvatia
                 SpCls.SetPoint((short)(mShpPtsNeeded == 2 ? 1 : SpCls.PtCount() - 1), p);
                 if (SpCls.PtCount() < mShpPtsNeeded)
                 {
-                    // a side is drawn: the next point follows the mouse until the next click
+                    // a side is drawn: the next click places the next point
                     if (SpCls.Pt((short)(SpCls.PtCount() - 2)) != p)
                     {
                         SpCls.AddPoint(p);
