@@ -177,7 +177,7 @@ namespace Dalvatia
                 SpCls.SetPoint((short)(mShpPtsNeeded == 2 ? 1 : SpCls.PtCount() - 1), p);
                 if (SpCls.PtCount() < mShpPtsNeeded)
                 {
-                    // a side is drawn: the next click places the next point
+                    // a side is drawn: the next point follows the mouse (its move case) until the next click
                     if (SpCls.Pt((short)(SpCls.PtCount() - 2)) != p)
                     {
                         SpCls.AddPoint(p);
