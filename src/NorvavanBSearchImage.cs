@@ -147,52 +147,24 @@ namespace Dalvatia
 		private static List<ImageResult> ReadResults(Stream stream)
 		{
 			XmlDocument doc = new XmlDocument();
-			doc.XmlResolver = null;
 			doc.Load(stream);
 			XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
 			ns.AddNamespace("a", NSATOM);
 			ns.AddNamespace("m", NSMETADATA);
-			ns.AddNamespace("d", NSDATA);
 			List<ImageResult> results = new List<ImageResult>();
 			foreach (XmlNode properties in doc.SelectNodes("/a:feed/a:entry/a:content/m:properties", ns))
 			{
 				ImageResult result = new ImageResult();
-				result.ID = new Guid(properties["ID", NSDATA].InnerText);
-				result.Title = properties["Title", NSDATA]?.InnerText;
 				result.MediaUrl = properties["MediaUrl", NSDATA]?.InnerText;
-				result.SourceUrl = properties["SourceUrl", NSDATA]?.InnerText;
-				result.DisplayUrl = properties["DisplayUrl", NSDATA]?.InnerText;
-				result.Width = ReadInt(properties["Width", NSDATA]);
-				result.Height = ReadInt(properties["Height", NSDATA]);
-				result.FileSize = ReadLong(properties["FileSize", NSDATA]);
-				result.ContentType = properties["ContentType", NSDATA]?.InnerText;
 				XmlElement thumbnail = properties["Thumbnail", NSDATA];
 				if (thumbnail != null)
 				{
 					result.Thumbnail = new Thumbnail();
 					result.Thumbnail.MediaUrl = thumbnail["MediaUrl", NSDATA]?.InnerText;
-					result.Thumbnail.ContentType = thumbnail["ContentType", NSDATA]?.InnerText;
-					result.Thumbnail.Width = ReadInt(thumbnail["Width", NSDATA]);
-					result.Thumbnail.Height = ReadInt(thumbnail["Height", NSDATA]);
-					result.Thumbnail.FileSize = ReadLong(thumbnail["FileSize", NSDATA]);
 				}
 				results.Add(result);
 			}
 			return results;
-		}
-
-		private static int? ReadInt(XmlElement element)
-		{
-			return (int?)ReadLong(element);
-		}
-
-		private static long? ReadLong(XmlElement element)
-		{
-			if (element == null || element.InnerText.Length == 0)
-			{
-				return null;
-			}
-			return Convert.ToInt64(element.InnerText);
 		}
 
 		// Downloads one after another (DownloadMode Sync) or all at once (Async); numbered on from the earlier pages.

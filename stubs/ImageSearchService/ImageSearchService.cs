@@ -23,7 +23,6 @@ namespace ImageSearchService
 		private readonly string[] mAccountKeys;
 		private readonly string[] mPictures;
 		private readonly HttpListener mListener = new HttpListener();
-		private Thread mThread;
 
 		// rootUrl as in BingSearchConfig.xml's Rooturl, e.g. http://127.0.0.1:18731/Bing/Search
 		public ImageSearchServer(string rootUrl, string folder, params string[] accountKeys)
@@ -38,8 +37,7 @@ namespace ImageSearchService
 		public void Start()
 		{
 			mListener.Start();
-			mThread = new Thread(Serve) { IsBackground = true };
-			mThread.Start();
+			new Thread(Serve) { IsBackground = true }.Start();
 		}
 
 		public void Dispose()
@@ -81,7 +79,7 @@ namespace ImageSearchService
 					}
 					int top = int.TryParse(context.Request.QueryString["$top"], out top) ? top : 50;
 					int skip = int.TryParse(context.Request.QueryString["$skip"], out skip) ? skip : 0;
-					byte[] feed = Feed(context.Request.QueryString["Query"], mPictures.Skip(skip).Take(top));
+					byte[] feed = Feed(mPictures.Skip(skip).Take(top));
 					response.ContentType = "application/atom+xml";
 					response.OutputStream.Write(feed, 0, feed.Length);
 				}
@@ -122,7 +120,7 @@ namespace ImageSearchService
 			return mAccountKeys.Contains(credentials.Substring(credentials.IndexOf(':') + 1));
 		}
 
-		private byte[] Feed(string query, IEnumerable<string> pictures)
+		private byte[] Feed(IEnumerable<string> pictures)
 		{
 			MemoryStream stream = new MemoryStream();
 			using (XmlWriter w = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
@@ -130,25 +128,15 @@ namespace ImageSearchService
 				w.WriteStartElement("feed", NSATOM);
 				w.WriteAttributeString("xmlns", "d", null, NSDATA);
 				w.WriteAttributeString("xmlns", "m", null, NSMETADATA);
-				w.WriteElementString("title", NSATOM, "ImageResult");
-				w.WriteElementString("id", NSATOM, mRoot + "/Image?Query=" + query);
 				foreach (string picture in pictures)
 				{
 					string mediaUrl = mRoot + "/Media/" + Uri.EscapeDataString(picture);
 					w.WriteStartElement("entry", NSATOM);
-					w.WriteElementString("title", NSATOM, "ImageResult");
 					w.WriteStartElement("content", NSATOM);
-					w.WriteAttributeString("type", "application/xml");
 					w.WriteStartElement("properties", NSMETADATA);
-					w.WriteElementString("ID", NSDATA, Guid.NewGuid().ToString());
-					w.WriteElementString("Title", NSDATA, Path.GetFileNameWithoutExtension(picture));
 					w.WriteElementString("MediaUrl", NSDATA, mediaUrl);
-					w.WriteElementString("SourceUrl", NSDATA, mediaUrl);
-					w.WriteElementString("DisplayUrl", NSDATA, mediaUrl);
-					w.WriteElementString("ContentType", NSDATA, "image/png");
 					w.WriteStartElement("Thumbnail", NSDATA);
 					w.WriteElementString("MediaUrl", NSDATA, mediaUrl);
-					w.WriteElementString("ContentType", NSDATA, "image/png");
 					w.WriteEndElement();
 					w.WriteEndElement();
 					w.WriteEndElement();
