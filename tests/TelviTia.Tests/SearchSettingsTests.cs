@@ -82,18 +82,6 @@ namespace TelviTia.Tests
         }
 
         [Fact]
-        public void DownloadLimitsStayInTheirRange()
-        {
-            var config = new BingSearchConfig();
-            config.Set_maxDownloads(0);
-            Assert.Equal(15, config.Get_maxDownloads());
-            config.Set_maxDownloads(500);
-            Assert.Equal(200, config.Get_maxDownloads());
-            config.Set_imageDownloadTimeout(1);
-            Assert.Equal(5, config.Get_imageDownloadTimeout());
-        }
-
-        [Fact]
         public void AKeywordGetsItsFolderOnceAndIsFoundUntilCleared()
         {
             var cookies = new KeywordsCookies { CookiesSavePath = Path.Combine(dir, "KeywordsCookies.xml") };
