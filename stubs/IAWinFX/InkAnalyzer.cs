@@ -6,12 +6,6 @@ namespace System.Windows.Ink
 {
     public class AnalysisStatus
     {
-        internal AnalysisStatus(bool successful)
-        {
-            Successful = successful;
-        }
-
-        public bool Successful { get; }
     }
 
     public class ResultsUpdatedEventArgs : EventArgs
@@ -29,20 +23,18 @@ namespace System.Windows.Ink
     public class InkAnalyzer : IDisposable
     {
         private readonly Dispatcher mDispatcher = Dispatcher.CurrentDispatcher;
-        private readonly StrokeCollection mStrokes = new StrokeCollection();
 
         // Raised on the analyzer's thread when a BackgroundAnalyze has finished.
         public event ResultsUpdatedEventHandler ResultsUpdated;
 
+        // No recogniser: the strokes are not kept and the analysis finds nothing.
         public void AddStroke(Stroke stroke)
         {
-            mStrokes.Add(stroke);
         }
 
-        // No recogniser: the analysis runs and finds nothing.
         public AnalysisStatus Analyze()
         {
-            return new AnalysisStatus(true);
+            return new AnalysisStatus();
         }
 
         public bool BackgroundAnalyze()
@@ -53,7 +45,6 @@ namespace System.Windows.Ink
 
         public void Dispose()
         {
-            mStrokes.Clear();
         }
     }
 }

@@ -12,7 +12,6 @@ namespace Microsoft.Samples.CustomControls
         private readonly Border mPreview = new Border { Height = 40, Margin = new Thickness(4), BorderBrush = Brushes.Gray, BorderThickness = new Thickness(1) };
         private readonly Button mOK = new Button { IsDefault = true, MinWidth = 70, Margin = new Thickness(4) };
         private readonly Button mCancel = new Button { IsCancel = true, MinWidth = 70, Margin = new Thickness(4) };
-        private string mLang;
 
         public ColorPickerDialog()
         {
@@ -41,7 +40,6 @@ namespace Microsoft.Samples.CustomControls
             buttons.Children.Add(mCancel);
             panel.Children.Add(buttons);
             Content = panel;
-            StartingColor = new Color();
             strLang = "english";
         }
 
@@ -65,10 +63,8 @@ namespace Microsoft.Samples.CustomControls
         // The program's language name (ModLang.strLang) picks the captions.
         public string strLang
         {
-            get { return mLang; }
             set
             {
-                mLang = value;
                 switch (value.ToLower())
                 {
                     case "chinese":

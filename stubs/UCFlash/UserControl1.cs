@@ -7,7 +7,6 @@ namespace UCFlash
     public class UserControl1 : UserControl
     {
         private readonly TextBlock mText = new TextBlock { TextWrapping = TextWrapping.Wrap, HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center };
-        private string mFilePath;
 
         public UserControl1()
         {
@@ -16,12 +15,7 @@ namespace UCFlash
 
         public string FilePath
         {
-            get { return mFilePath; }
-            set
-            {
-                mFilePath = value;
-                mText.Text = value;
-            }
+            set { mText.Text = value; }
         }
 
         // No Flash renderer: nothing plays.

@@ -34,12 +34,10 @@ namespace UCVideoCapture
 
         public void CaptureVideoStop()
         {
-            currentState = PlayState.Stopped;
         }
 
         public void CloseInterfaces()
         {
-            currentState = PlayState.Stopped;
         }
     }
 }
