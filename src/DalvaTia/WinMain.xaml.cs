@@ -256,7 +256,7 @@ namespace Dalvatia
                                     ly = Canvas.GetTop(icObj);
                                     Canvas.SetLeft(icObj, CuPage.BeginOP.X + lx);
                                     Canvas.SetTop(icObj, CuPage.BeginOP.Y + ly);
-                                    CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, icObj, CuPage.BeginOP.X + ly, CuPage.BeginOP.Y + ly);
+                                    CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, icObj, CuPage.BeginOP.X + lx, CuPage.BeginOP.Y + ly);
                                 }
                                 else
                                 {
@@ -375,7 +375,7 @@ namespace Dalvatia
                                     double LY = Canvas.GetTop(newInk);
                                     Canvas.SetLeft(newInk, CuPage.BeginOP.X + LX);
                                     Canvas.SetTop(newInk, CuPage.BeginOP.Y + LY);
-                                    CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, newInk, CuPage.BeginOP.X + LY, CuPage.BeginOP.Y + LY);
+                                    CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, newInk, CuPage.BeginOP.X + LX, CuPage.BeginOP.Y + LY);
                                 }
                             }
 
@@ -467,7 +467,7 @@ namespace Dalvatia
                                 double LY = Canvas.GetTop(newInk0);
                                 Canvas.SetLeft(newInk0, CuPage.BeginOP.X + LX);
                                 Canvas.SetTop(newInk0, CuPage.BeginOP.Y + LY);
-                                CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, newInk0, CuPage.BeginOP.X + LY, CuPage.BeginOP.Y + LY);
+                                CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, newInk0, CuPage.BeginOP.X + LX, CuPage.BeginOP.Y + LY);
                             }
 
                             // 显示文档首页
@@ -565,7 +565,7 @@ namespace Dalvatia
                                 double LY = Canvas.GetTop(newInk0);
                                 Canvas.SetLeft(newInk0, CuPage.BeginOP.X + LX);
                                 Canvas.SetTop(newInk0, CuPage.BeginOP.Y + LY);
-                                CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, newInk0, CuPage.BeginOP.X + LY, CuPage.BeginOP.Y + LY);
+                                CuPage.NewCmdCls.RecImgCan(CuPage.myDrapCan0, newInk0, CuPage.BeginOP.X + LX, CuPage.BeginOP.Y + LY);
                             }
 
                             // 显示文档首页
