@@ -9,7 +9,7 @@ namespace Dalvatia
     /// <summary>
     /// The mini toolbar (menu "minibar", ModMain.isMiniToolBar = 1): a small floating bar shown while the board
     /// (WinMain, given to the constructor) is hidden. "TelviTia" brings the board back; "Pages" shows ThumbWin,
-    /// the page thumbnails, which WinMain keeps in step with its own page list (ClearLBPageShot, AddVisualToLB).
+    /// the page thumbnails, listed afresh from the board's pages each time.
     /// </summary>
     public class MiniBar : Window
     {
@@ -67,6 +67,10 @@ namespace Dalvatia
                 mThumbWin.Hide();
             else
             {
+                // the board's pages, in their order, as they stand now
+                mThumbWin.ClearLBPageShot();
+                foreach (PageNormal page in ((WinMain)MainWin).ArrPages)
+                    mThumbWin.AddVisualToLB(page);
                 mThumbWin.Topmost = true;
                 mThumbWin.Show();
             }
