@@ -56,7 +56,7 @@ namespace Dalvatia
                 {
 
                     // ==== Save as dalvatia format
-                    case "pts": case "abu": case "eps":                        
+                    case "pts": case "abu": case "eps": case "vns":
                         WM.Topmost = true;
                         WM.Show();
 
