@@ -61,7 +61,6 @@ namespace Dalvatia
         public PlayerElment ActMP;
         public CtrlFlash ActFlash;
         public CtrlTextBox CuTextBox;
-        public CtrlMp3 CuSound;
         public CTRLMP3New CuNewSound;
         public FrameworkElement CuShape;
         public Stroke CuStroke;

@@ -930,10 +930,11 @@ namespace Dalvatia
 
                     if (!delFlag)
                     {
-                        if (CuPage.CuSound != null)
+                        if (CuPage.CuNewSound != null)
                         {
-                            CuPage.CuSound.CloseVedio();
-                            CuPage.myDrapCan0.Children.Remove(CuPage.CuSound);
+                            CuPage.CuNewSound.CloseVedio();
+                            CuPage.myDrapCan0.Children.Remove(CuPage.CuNewSound);
+                            CuPage.CuNewSound = null;
                             CuPage.ActInkCan = CuPage.BackInkCan0;
                             delFlag = true;
                         }
