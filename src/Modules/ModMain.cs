@@ -89,7 +89,6 @@ namespace Dalvatia
             Hotspot,
             HotspotPointer,
             arScreenCut,
-            arSuoLvT,
             opVideoCap,
             // the same tools under other names
             // (the page's mouse-move sizes the shapes under these: two-point shapes move point 1, three-point ones their last point)
@@ -122,6 +121,7 @@ namespace Dalvatia
             arZoom = Selection,
             arPen = Pen,
             arText = Pencil,
+            arSuoLvT = Text,
             arHighLighter = PenHL,
             arCurve = Bezier,
             arEllipse = Ellipse,

@@ -380,7 +380,7 @@ namespace Dalvatia
                     op_pre = MeGetPosition;
                 }
 
-                if (MeGetPosition.X > ctb.Width - 17 & MeGetPosition.Y > ctb.Height - 17)
+                if (MeGetPosition.X > ctb.Width - 17 & MeGetPosition.Y > ctb.Height - 17 | CuMode == ModMain.opMode.Text)
                     DragCanvas.SetCanBeDragged(ctb, false);
                 else
                     DragCanvas.SetCanBeDragged(ctb, true);
