@@ -91,7 +91,7 @@ namespace Dalvatia
 
                             foreach (var child in BackInkCan0.Children)
                             {
-                                if (Operators.CompareString(child.GetType().Name, "SpPoint", true) != 0)
+                                if (Operators.CompareString(child.GetType().Name, "SpPoint", true) != 0 && child is BaseSp)
                                 {
                                     var shape = (BaseSp)child;
                                     short id;
@@ -181,7 +181,7 @@ namespace Dalvatia
                             foreach (var child in BackInkCan0.Children)
                             {
                                 string value = child.GetType().Name;
-                                if (Operators.CompareString(value, "SpPoint", true) != 0)
+                                if (Operators.CompareString(value, "SpPoint", true) != 0 && child is BaseSp)
                                 {
                                     var shape = (BaseSp)child;
                                     short id;
