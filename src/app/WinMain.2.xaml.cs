@@ -160,6 +160,7 @@ namespace Dalvatia
 
                 a.InkW = checked((short)Math.Round(mInkW));
                 a.InkH = checked((short)Math.Round(mInkH));
+                a.LineStyle = mLineStyle;
                 a.Number = iPageNumber;
                 a.SetOpMode(CuMode);
                 a.CuBgMode = CurBG;
