@@ -576,6 +576,7 @@ true}));
 			ModMain.sBackMode = ModMain.GetSettingsA("BackMode", "");
 			string str = ModMain.GetSettingsA("bolDispPageNum", "True");
 			ModMain.bolDispPageNum = System.Convert.ToBoolean(Interaction.IIf(Operators.CompareString(str, "True", true) == 0, true, false));
+			ModMain.isMiniToolBar = Conversions.ToShort(ModMain.GetSettingsA("isMiniToolBar", "0"));
 
 			if (Operators.CompareString(ModMain.sBackMode, "", true) == 0)
 				ModMain.sBackMode = "11010";
