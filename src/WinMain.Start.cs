@@ -15,7 +15,6 @@ namespace Dalvatia
     {
         public WinMain()
         {
-            this.Loaded += new RoutedEventHandler(this.WinMain_Loaded);
             this.InitializeComponent();
 
             this.ArrPages = new ArrayList();
@@ -90,12 +89,6 @@ namespace Dalvatia
                 layUser.Items.Add(mii);
             }
             return layUser;
-        }
-
-        private void WinMain_Loaded(object sender, RoutedEventArgs e)
-        {
-            // The board driver's messages reach the window once it has its handle.
-            this.SetWordProc();
         }
     }
 }

@@ -328,6 +328,8 @@ namespace Dalvatia
 
         private void WinMain_Loaded0(object sender, RoutedEventArgs e)
         {
+            // The board driver's messages reach the window once it has its handle.
+            SetWordProc();
         }
 
         private void SetNotifyIco()
