@@ -70,25 +70,38 @@ namespace Dalvatia
             this.SetNotifyIco();
         }
 
-        // A saved user's menu item (as the "newuser" menu adds one): select, edit, delete.
-        private MenuItem NewUserMenu(string userName)
+        // A user's menu item (the "newuser" menu and the start-up add one): select, edit, delete.
+        private System.Windows.Controls.MenuItem NewUserMenu(string userName)
         {
-            MenuItem layUser = new MenuItem();
-            layUser.Tag = "User";
-            layUser.Header = userName;
-            layUser.Click += this.MenuItem_ClickTB;
-            string[] tags = { "UserSel", "UserEdt", "UserDel" };
-            string[] keys = { "SelectUser", "EditUser", "DelectUser" };
-            for (int i = 0; i <= 2; i++)
+            System.Windows.Controls.MenuItem LayNewUser = new System.Windows.Controls.MenuItem();
+            LayNewUser.Tag = "User";
+            LayNewUser.Header = userName;
+            LayNewUser.Click += MenuItem_ClickTB;
+            short i;
+            for (i = 0; i <= 2; i++)
             {
-                MenuItem mii = new MenuItem();
-                mii.Tag = tags[i] + userName;
-                mii.Header = ModLang.RES(keys[i]);
+                System.Windows.Controls.MenuItem mii = new System.Windows.Controls.MenuItem();
+                if (i == 0)
+                {
+                    mii.Tag = "UserSel" + userName;
+                    mii.Header = ModLang.RES("SelectUser");
+                }
+                else if (i == 1)
+                {
+                    mii.Tag = "UserEdt" + userName;
+                    mii.Header = ModLang.RES("EditUser");
+                }
+                else if (i == 2)
+                {
+                    mii.Tag = "UserDel" + userName;
+                    mii.Header = ModLang.RES("DelectUser");
+                }
+
                 mii.IsCheckable = false;
-                mii.Click += this.MenuItem_ClickTB;
-                layUser.Items.Add(mii);
+                mii.Click += MenuItem_ClickTB;
+                LayNewUser.Items.Add(mii);
             }
-            return layUser;
+            return LayNewUser;
         }
     }
 }

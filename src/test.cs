@@ -77,36 +77,7 @@ namespace Dalvatia
                         newUserInfo.MultiPen = Convert.ToBoolean(au.ChB22.IsChecked);
                         if (AddUser(newUserInfo, My.MyProject.Application.Info.DirectoryPath + "\\UserInfo.xml"))
                         {
-                            System.Windows.Controls.MenuItem LayNewUser = new System.Windows.Controls.MenuItem();
-                            LayNewUser.Tag = "User";
-                            LayNewUser.Header = newUserInfo.UserName;
-                            LayNewUser.Click += MenuItem_ClickTB;
-                            short i;
-                            for (i = 0; i <= 2; i++)
-                            {
-                                System.Windows.Controls.MenuItem mii = new System.Windows.Controls.MenuItem();
-                                if (i == 0)
-                                {
-                                    mii.Tag = "UserSel" + newUserInfo.UserName;
-                                    mii.Header = ModLang.RES("SelectUser");
-                                }
-                                else if (i == 1)
-                                {
-                                    mii.Tag = "UserEdt" + newUserInfo.UserName;
-                                    mii.Header = ModLang.RES("EditUser");
-                                }
-                                else if (i == 2)
-                                {
-                                    mii.Tag = "UserDel" + newUserInfo.UserName;
-                                    mii.Header = ModLang.RES("DelectUser");
-                                }
-
-                                mii.IsCheckable = false;
-                                mii.Click += MenuItem_ClickTB;
-                                LayNewUser.Items.Add(mii);
-                            }
-
-                            miUserManage.Items.Add(LayNewUser);
+                            miUserManage.Items.Add(NewUserMenu(newUserInfo.UserName));
                         }
                     }
                 }
