@@ -46,16 +46,10 @@ namespace Dalvatia
 					{
 						this.StrNum[i / 10, i % 10] = Conversions.ToString(files[i]);
 					}
-					this.Sv2P.ScrollToTop();
-					this.photos.Clear();
-					this.PageId.Text = Conversions.ToString(1);
-					int shows = (this.Num > 0) ? 10 : this.NumMod;
-					for (int i = 0; i < shows; i++)
-					{
-						this.photo.FullPath = this.StrNum[0, i];
-						this.photos.Add(this.photo);
-					}
 				}
+				// The first page, as '>' shows the next one.
+				this.PageId.Text = Conversions.ToString(0);
+				this.Button_Next_Click(null, null);
 			}
 			catch (Exception ex)
 			{
