@@ -67,8 +67,7 @@ namespace Dalvatia
                     e.Handled = true;
                     return;
                 }
-                if (ModMain.CuSp != null)
-                    ModMain.CuSp.ShowCtrlPoint(false);
+                Shp_HideCtr();
                 SpCls = NewShp(m);
                 mShpMode = m;
                 SpCls.AddPoint(p);
@@ -336,11 +335,8 @@ namespace Dalvatia
         {
             if (e.OriginalSource is BaseSp || e.OriginalSource is SpPoint)
                 return;
-            if (ModMain.CuSp != null)
-            {
-                ModMain.CuSp.ShowCtrlPoint(false);
-                ModMain.CuSp = null;
-            }
+            Shp_HideCtr();
+            ModMain.CuSp = null;
         }
 
         /// <summary>The picture clicked becomes the selected one (mPreSelectedImage); a click on the page leaves none selected.</summary>
@@ -361,21 +357,9 @@ namespace Dalvatia
             }
         }
 
-        /// <summary>A scratch-out gesture erases the strokes under it; any other gesture stays as ink.</summary>
+        // The page's editing modes take no gestures (no InkAndGesture): nothing to recognise.
         private void BackInkCan0_Gesture(object sender, InkCanvasGestureEventArgs e)
         {
-            InkCanvas can = (InkCanvas)sender;
-            if (e.GetGestureRecognitionResults()[0].ApplicationGesture == ApplicationGesture.ScratchOut)
-            {
-                StrokeCollection hit = can.Strokes.HitTest(e.Strokes.GetBounds(), 60);
-                if (hit.Count > 0)
-                {
-                    can.Strokes.Remove(hit);
-                    ModMain.bolEdited = true;
-                }
-            }
-            else
-                e.Cancel = true;
         }
 
         #endregion
