@@ -25,14 +25,14 @@ namespace Dalvatia
             SizeToContent = SizeToContent.WidthAndHeight;
             ShowInTaskbar = false;
             Topmost = true;
-            Title = "TelviTia";
+            Title = OemInfo.AppTitle;
             Left = SystemParameters.WorkArea.Right - 200;
             Top = SystemParameters.WorkArea.Bottom - 80;
 
             StackPanel panel = new StackPanel();
             panel.Orientation = Orientation.Horizontal;
             Button butBoard = new Button();
-            butBoard.Content = "TelviTia";
+            butBoard.Content = OemInfo.AppTitle;
             butBoard.Margin = new Thickness(4);
             butBoard.Padding = new Thickness(8, 2, 8, 2);
             butBoard.Click += butBoard_Click;
@@ -95,7 +95,7 @@ namespace Dalvatia
             MainWin = mainWin;
             WindowStyle = WindowStyle.ToolWindow;
             ShowInTaskbar = false;
-            Title = "TelviTia";
+            Title = OemInfo.AppTitle;
             Width = 210;
             Height = 480;
             LBPageShot = new ListBox();

@@ -9,7 +9,7 @@ namespace Dalvatia
     {
         public WVisionControl()
         {
-            Title = "TelviTia";
+            Title = OemInfo.AppTitle;
             SizeToContent = SizeToContent.WidthAndHeight;
             ResizeMode = ResizeMode.NoResize;
             WindowStartupLocation = WindowStartupLocation.CenterScreen;
@@ -21,7 +21,7 @@ namespace Dalvatia
             panel.MinWidth = 240;
 
             TextBlock product = new TextBlock();
-            product.Text = "TelviTia";
+            product.Text = OemInfo.AppTitle;
             product.FontSize = 20;
             product.FontWeight = FontWeights.Bold;
             product.HorizontalAlignment = HorizontalAlignment.Center;
@@ -34,7 +34,7 @@ namespace Dalvatia
             panel.Children.Add(version);
 
             Button ok = new Button();
-            ok.Content = "OK";
+            ok.Content = ModLang.RES("OK");
             ok.Width = 80;
             ok.IsDefault = true;
             ok.HorizontalAlignment = HorizontalAlignment.Center;

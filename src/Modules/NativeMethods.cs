@@ -11,20 +11,13 @@ namespace Dalvatia
         private const int MONITOR_DEFAULTTONEAREST = 2;
 
         [StructLayout(LayoutKind.Sequential)]
-        private struct POINT
-        {
-            public int x;
-            public int y;
-        }
-
-        [StructLayout(LayoutKind.Sequential)]
         private struct MINMAXINFO
         {
-            public POINT ptReserved;
-            public POINT ptMaxSize;
-            public POINT ptMaxPosition;
-            public POINT ptMinTrackSize;
-            public POINT ptMaxTrackSize;
+            public TelviTiaAnnotePublic.POINT ptReserved;
+            public TelviTiaAnnotePublic.POINT ptMaxSize;
+            public TelviTiaAnnotePublic.POINT ptMaxPosition;
+            public TelviTiaAnnotePublic.POINT ptMinTrackSize;
+            public TelviTiaAnnotePublic.POINT ptMaxTrackSize;
         }
 
         [StructLayout(LayoutKind.Sequential)]
@@ -60,7 +53,7 @@ namespace Dalvatia
                 IntPtr monitor = MonitorFromWindow(hwnd, MONITOR_DEFAULTTONEAREST);
                 MONITORINFO info = new MONITORINFO();
                 info.cbSize = Marshal.SizeOf(typeof(MONITORINFO));
-                if (monitor != IntPtr.Zero && GetMonitorInfo(monitor, ref info))
+                if (GetMonitorInfo(monitor, ref info))
                 {
                     MINMAXINFO mmi = (MINMAXINFO)Marshal.PtrToStructure(lParam, typeof(MINMAXINFO));
                     int width = info.rcMonitor.right - info.rcMonitor.left;
