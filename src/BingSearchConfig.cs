@@ -81,6 +81,7 @@ namespace Dalvatia
 			{
 				this.mConfData.accountKeyInfo[(int)this.mConfData.accountKeyCount].accountKey = accountKey;
 				this.mConfData.accountKeyInfo[(int)this.mConfData.accountKeyCount].isInsufficient = false;
+				this.mConfData.accountKeyCount = (short)((int)this.mConfData.accountKeyCount + 1);
 			}
 		}
 		

@@ -41,6 +41,7 @@ namespace TelviTia.Tests
             string path = WriteConfig(DateTime.Now.Year, DateTime.Now.Month, ("k1", false), ("k2", true));
             var first = Load(path);
             first.Set_imagesPerPage(12);
+            first.Set_accountKey("k3");
             first.SaveConfig();
 
             var again = Load(path);
@@ -49,7 +50,9 @@ namespace TelviTia.Tests
             Assert.Equal(40, again.Get_maxDownloads());
             Assert.Equal(12, again.Get_imagesPerPage());
             Assert.Equal(7, again.Get_imageDownloadTimeout());
-            Assert.Equal(2, again.Get_accountKeyCount());
+            Assert.Equal(3, again.Get_accountKeyCount());
+            Assert.False(again.Get_accountKey(2, ref key));
+            Assert.Equal("k3", key);
             Assert.False(again.Get_accountKey(0, ref key));
             Assert.Equal("k1", key);
             Assert.True(again.Get_accountKey(1, ref key));
@@ -96,6 +99,10 @@ namespace TelviTia.Tests
             cookies.ClearCookies(true);
             Assert.Equal(0, cookies.AddKeywords("maps/world", ref found));
             Assert.Equal(-1, cookies.AddKeywords("", ref found));
+
+            // the file as an earlier run of the program left it
+            File.WriteAllText(cookies.CookiesSavePath, "<keywords><TBE185A1A><TSub1 id=\"maps-world\"><TKey1 id=\"maps/world\">maps-world</TKey1></TSub1></TBE185A1A></keywords>");
+            Assert.Equal(1, cookies.AddKeywords("Maps/World", ref found));
         }
     }
 }

@@ -69,7 +69,9 @@ namespace Dalvatia
         if (mIsIgnoreCase)
             keywords = keywords.ToLower();
 			
-			int keyhash = keywords.GetHashCode();
+			int keyhash = 0;
+			foreach (char c in keywords)
+				keyhash = unchecked(keyhash * 31 + c);
 			string sKeyhash = string.Format( "T{0:X8}", keyhash );
 			string strdate1 = Regex.Replace(keywords, "[\\\\/|:?*<>\\\"]", "-");
 
