@@ -20,6 +20,7 @@ namespace Dalvatia {
             object oPresSet = null;
 
             Bitmap[] retImags = null;
+            Process[] running = Process.GetProcessesByName("POWERPNT");
 
             try {
                 var saveDir = Path.Combine(System.Windows.Forms.Application.StartupPath, "ConvertToImage");
@@ -76,7 +77,7 @@ namespace Dalvatia {
                 Process[] pProcess = Process.GetProcesses();
                 for (int i = 0; i < pProcess.Length; i++) {
                     Process p = pProcess[i];
-                    if (Operators.CompareString(p.ProcessName, "POWERPNT", true) == 0)
+                    if (Operators.CompareString(p.ProcessName, "POWERPNT", true) == 0 && !Array.Exists(running, r => r.Id == p.Id))
                         p.Kill();
                 }
 
@@ -159,6 +160,7 @@ namespace Dalvatia {
 
         public void pdfToImage(string strPdfName) {
             try {
+                Process[] running = Process.GetProcessesByName("Acrobat");
                 var objAvDoc = (Acrobat.CAcroPDDoc) Interaction.CreateObject("AcroExch.PDDoc", string.Empty);
                 Acrobat.CAcroPDPage objPDPage = null;
                 Acrobat.CAcroRect bounds = null;
@@ -222,7 +224,7 @@ namespace Dalvatia {
                 Process[] pProcess = Process.GetProcesses();
                 for (int i = 0; i < pProcess.Length; i++) {
                     Process p = pProcess[i];
-                    if (Operators.CompareString(p.ProcessName, "Acrobat", true) == 0)
+                    if (Operators.CompareString(p.ProcessName, "Acrobat", true) == 0 && !Array.Exists(running, r => r.Id == p.Id))
                         p.Kill();
                 }
             }
