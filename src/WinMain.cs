@@ -424,7 +424,7 @@ System.Windows.Forms.IDataObject dataObject=System.Windows.Forms.Clipboard.GetDa
 if(dataObject.GetDataPresent(System.Windows.Forms.DataFormats.Bitmap))
 {
 System.Drawing.Bitmap bitmap=(System.Drawing.Bitmap)dataObject.GetData(System.Windows.Forms.DataFormats.Bitmap);
-return System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(),System.IntPtr.Zero,System.Windows.Int32Rect.Empty,System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());}
+return GetBitmapSourceFromBitmap(bitmap);}
 return null;
 }
 public System.Windows.Media.Imaging.BitmapSource GetDataFromClipboard()
@@ -436,7 +436,7 @@ if(dataObject.GetDataPresent(System.Windows.DataFormats.EnhancedMetafile))
 {
 IntPtr intPtr=new System.Windows.Interop.WindowInteropHelper(this).Handle;
 System.Drawing.Bitmap bitmap=checked(Microsoft.Samples.CustomControls.ConvertToImage.ConvertExeclToImageWithClipBoard((int)Math.Round(this.ScrW),(int)Math.Round(this.ScrH),intPtr));
-result=System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(),System.IntPtr.Zero,System.Windows.Int32Rect.Empty,System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+result=GetBitmapSourceFromBitmap(bitmap);
 }
 return result;
 }

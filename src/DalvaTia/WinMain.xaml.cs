@@ -462,7 +462,7 @@ namespace Dalvatia
                                 tbPages.Foreground = System.Windows.Media.Brushes.White;
 
                                 // 生成背景墨迹图
-                                InkCanImage newInk0 = CuPage.AddInkImage(System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(aryBmp[j].GetHbitmap(), System.IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()));
+                                InkCanImage newInk0 = CuPage.AddInkImage(GetBitmapSourceFromBitmap(aryBmp[j]));
                                 double LX = Canvas.GetLeft(newInk0);
                                 double LY = Canvas.GetTop(newInk0);
                                 Canvas.SetLeft(newInk0, CuPage.BeginOP.X + LX);
@@ -560,7 +560,7 @@ namespace Dalvatia
                                 tbPages.Foreground = System.Windows.Media.Brushes.White;
 
                                 // 生成背景墨迹图
-                                InkCanImage newInk0 = CuPage.AddInkImage(System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(aryBmp[j2].GetHbitmap(), System.IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions()));
+                                InkCanImage newInk0 = CuPage.AddInkImage(GetBitmapSourceFromBitmap(aryBmp[j2]));
                                 double LX = Canvas.GetLeft(newInk0);
                                 double LY = Canvas.GetTop(newInk0);
                                 Canvas.SetLeft(newInk0, CuPage.BeginOP.X + LX);

@@ -13,6 +13,9 @@ namespace Dalvatia
         [DllImport("user32", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int GetSystemMetrics(int nIndex);
 
+        [DllImport("gdi32", ExactSpelling = true, SetLastError = true)]
+        public static extern int DeleteObject(IntPtr hObject);
+
         [DllImport("user32", CharSet = CharSet.Ansi, ExactSpelling = true, SetLastError = true)]
         public static extern int SetWindowPos(int hWnd, int hWndInsertAfter, int x, int y, int cx, int cy, int wFlags);
 

@@ -122,11 +122,14 @@ namespace Dalvatia
         public Media.Imaging.BitmapSource GetBitmapSourceFromBitmap(Drawing.Bitmap Dbitmap)
         {
 
-            return Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                Dbitmap.GetHbitmap(),
+            IntPtr hBitmap = Dbitmap.GetHbitmap();
+            Media.Imaging.BitmapSource source = Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                hBitmap,
                 IntPtr.Zero,
                 Int32Rect.Empty,
                 Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+            API.DeleteObject(hBitmap);
+            return source;
         }
 
         public void AddNewPage(ModMain.BgMode CurBG = ModMain.BgMode.BgWhite, int Flag = 0)

@@ -187,7 +187,7 @@ namespace Dalvatia
 		
 		private void ScrPage_GetVB(System.Drawing.Bitmap bitmap)
 		{
-			BitmapSource TmpBitmapSource = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(bitmap.GetHbitmap(), IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+			BitmapSource TmpBitmapSource = GetBitmapSourceFromBitmap(bitmap);
 			InkCanImage ii = CuPage.AddInkImage(TmpBitmapSource);
 			ii.DefaultDrawingAttributes.FitToCurve = CuPage.BackInkCan0.DefaultDrawingAttributes.FitToCurve;
 			ii.DefaultDrawingAttributes.IgnorePressure = CuPage.BackInkCan0.DefaultDrawingAttributes.IgnorePressure;
