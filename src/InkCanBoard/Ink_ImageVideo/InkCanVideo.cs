@@ -85,9 +85,27 @@ namespace Dalvatia
                  
                 base.Children.Add(retVdShape);
 
+                // the player opens the file after Open returns: then it stops on the first frame, and a video takes its own size
+                EventHandler opened = null;
+                opened = (s, e) =>
+                {
+                    MP.MediaOpened -= opened;
+                    MP.Pause();
+                    if (isSound || MP.NaturalVideoWidth == 0)
+                        return;
+                    NatW = MP.NaturalVideoWidth; NatH = MP.NaturalVideoHeight;
+                    WWidth = NatW; HHeight = NatH;
+                    retVdShape.Width = NatW; retVdShape.Height = NatH;
+                    this.Width = NatW; this.Height = NatH;
+                    foreach (UIElement child in base.Children)
+                        if (child is DockPanel)
+                        {
+                            ((DockPanel)child).Width = NatW;
+                            SetTop(child, NatH - 25);
+                        }
+                };
+                MP.MediaOpened += opened;
                  MP.Play();
-                System.Threading.Thread.Sleep(3000);
-                MP.Pause();
                 DrawControl();
             }
            catch (Exception ex)
