@@ -140,6 +140,7 @@ namespace Dalvatia
                                              OemInfo.AppTitle);
 
                             WM.Close();
+                            return;
                         }
 
                         break;
@@ -203,6 +204,7 @@ namespace Dalvatia
                                              OemInfo.AppTitle);
 
                             WM.Close();
+                            return;
                         }
 
                         break;
@@ -255,7 +257,7 @@ namespace Dalvatia
                         {
                             WM.Close();      
                             Interaction.MsgBox(ex.Message);
-                          
+                            return;
                         }
                         break;
 
@@ -265,9 +267,9 @@ namespace Dalvatia
 
                     default: break;
                 }
-            }
 
-            ModMain.bolEdited = false;
+                ModMain.bolEdited = false;
+            }
         }
     }
 }
