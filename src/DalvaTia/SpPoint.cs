@@ -169,7 +169,7 @@ namespace Dalvatia
 
         public Point Pt(short idx)
         {
-            if (this.pts == null)
+            if (this.pts == null || this.pts.Count == 0)
             {
                 Point pz = new Point(0, 0);
                 return pz;

@@ -229,6 +229,9 @@ namespace Dalvatia
             this.RenderTransform = TF1;
             Ctr1.RenderTransform = TF1;
             Ctr2.RenderTransform = TF1;
+            Ctr3.RenderTransform = TF1;
+            Ctr4.RenderTransform = TF1;
+            Ctr5.RenderTransform = TF1;
         }
         //响应控制点鼠标消息
         private void ctr_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)

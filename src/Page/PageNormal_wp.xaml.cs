@@ -54,7 +54,7 @@ namespace Dalvatia
 				{
 					R.Fill = new System.Windows.Media.SolidColorBrush(mInkColorF);
 				}
-				ret = (System.Windows.Media.HitTestResultBehavior)System.Windows.Media.HitTestFilterBehavior.Stop;
+				ret = System.Windows.Media.HitTestResultBehavior.Stop;
 			}
 			else if (inkObjs.GetType().IsAssignableFrom(typeof(System.Windows.Shapes.Line)))
 			{

@@ -387,8 +387,8 @@ namespace Dalvatia
                 // //拉 線1
                 if (Operators.CompareString(t1, "c1", true) == 0)
                 {
-                    pts[0] = em;
                     pts[1] = new Point(em.X + Pt(1).X - Pt(0).X, Pt(1).Y);
+                    pts[0] = em;
 
                     sim = Math.Abs(Pt(1).X - Pt(0).X);
                     if (Pt(1).Y > Pt(0).Y)

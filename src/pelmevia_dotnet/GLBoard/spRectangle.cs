@@ -141,6 +141,7 @@ namespace Dalvatia
             Ctr1.RenderTransform = trans;
             Ctr2.RenderTransform = trans;
             Ctr3.RenderTransform = trans;
+            Ctr4.RenderTransform = trans;
         }
 
         #region   矩形控制点事件

@@ -182,6 +182,7 @@ namespace Dalvatia
             Ctr1.RenderTransform = Rt;
             Ctr2.RenderTransform = Rt;
             Ctr3.RenderTransform = Rt;
+            Ctr4.RenderTransform = Rt;
         }
 
         #endregion
