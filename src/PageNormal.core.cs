@@ -354,7 +354,7 @@ namespace Dalvatia
                 PageNormal thisPage = this;
                 if (value == ModMain.BgMode.BgImage)
                 {
-                    // The page's picture if it has one (opened pages), else ModMain.BgPath, else ask for one.
+                    // ModMain.BgPath if set, else the page's picture if it has one (opened pages), else ask for one.
                     setBackPicture(ModMain.BgPath);
                 }
                 else if (value == ModMain.BgMode.bgImageS)

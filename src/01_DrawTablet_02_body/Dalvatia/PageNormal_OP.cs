@@ -479,7 +479,7 @@ namespace Dalvatia
             string filter;
             string initDir;
             if (CuBgMode != ModMain.BgMode.BgImage)
-                if (CuBackImgS != null)
+                if (CuBackImgS != null && Operators.CompareString(fn, "", true) == 0)
                 {
                     setBackPicture(CuBackImgS);
                     mBgMode = ModMain.BgMode.BgImage;
