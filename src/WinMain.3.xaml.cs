@@ -125,7 +125,7 @@ namespace Dalvatia
 			CanExit.Height = 155.0D;
 			borExit.Height = 155.0D;
 			gtop = Canvas.GetTop(CanExit);
-			Canvas.SetTop(CanExit, gtop - 90.0D);
+			Canvas.SetTop(CanExit, gtop - 100.0D);
 
 			grpSize.Visibility = System.Windows.Visibility.Visible;
 			grpZoom.Visibility = System.Windows.Visibility.Visible;

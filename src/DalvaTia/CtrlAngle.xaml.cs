@@ -67,7 +67,8 @@ namespace Dalvatia
 
             rotForm.CenterX = this.Width / 2;
             rotForm.CenterY = this.Height / 2;
-            this.tranGrp.Children.Add(rotForm);
+            if (!this.tranGrp.Children.Contains(rotForm))
+                this.tranGrp.Children.Add(rotForm);
             this.RenderTransform = tranGrp;
         }
 

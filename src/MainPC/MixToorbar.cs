@@ -350,10 +350,9 @@ namespace Dalvatia {
         }
 
         public void StartDetectThread() {
-            if ((System.Windows.Visibility)this.Dispatcher.Invoke(new Func<System.Windows.Visibility>(() => this.Visibility)) == System.Windows.Visibility.Visible) {
+            while ((System.Windows.Visibility)this.Dispatcher.Invoke(new Func<System.Windows.Visibility>(() => this.Visibility)) == System.Windows.Visibility.Visible) {
                 System.Threading.Thread.Sleep(5000);
                 API.SetWindowPos(this.hWnd, -1, 0, 0, 0, 0, 3);
-                this.StartDetectThread();
             }
         }
 

@@ -547,7 +547,7 @@ namespace Dalvatia {
                         CtrlMp3 icv4 = (CtrlMp3)ChildCtrl;
                         var icvOBJ4 = new SerMp3();
                         icvOBJ4.LinkFile = icv4.Fname;
-                        System.IO.FileStream iCvfs4 = new System.IO.FileStream(icv4.Fname, System.IO.FileMode.Open);
+                        System.IO.FileStream iCvfs4 = new System.IO.FileStream(icv4.Fname, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                         byte[] iCvpic4 = new byte[(int)(iCvfs4.Length + 1L)];
                         iCvfs4.Read(iCvpic4, 0, iCvpic4.Length);
                         iCvfs4.Close();
@@ -561,7 +561,7 @@ namespace Dalvatia {
                         CTRLMP3New icv5 = (CTRLMP3New)ChildCtrl;
                         var icvOBJ5 = new SerNewMp3();
                         icvOBJ5.LinkFile = icv5.Fname;
-                        System.IO.FileStream iCvfs5 = new System.IO.FileStream(icv5.Fname, System.IO.FileMode.Open);
+                        System.IO.FileStream iCvfs5 = new System.IO.FileStream(icv5.Fname, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                         byte[] iCvpic5 = new byte[(int)(iCvfs5.Length + 1L)];
                         iCvfs5.Read(iCvpic5, 0, iCvpic5.Length);
                         iCvfs5.Close();

@@ -51,7 +51,8 @@ namespace Dalvatia
 
 			rotForm.CenterX = this.Width / 2;
 			rotForm.CenterY = this.Height / 2;
-			tranGrp.Children.Add(rotForm);
+			if (!tranGrp.Children.Contains(rotForm))
+				tranGrp.Children.Add(rotForm);
 			this.RenderTransform = tranGrp;
 		}
 

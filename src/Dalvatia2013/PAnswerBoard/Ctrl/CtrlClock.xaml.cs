@@ -72,9 +72,18 @@ namespace Dalvatia
         }
 
 
+        private Timer timer;
+
         private void ButBegin_Click(object sender, RoutedEventArgs e)
         {
-            Timer timer = new Timer
+            if (this.timer != null)
+            {
+                this.timer.Stop();
+                this.timer = null;
+                this.ButBegin.Content = "Start";
+                return;
+            }
+            timer = new Timer
                 {
                     Interval = 1000.0
                 };

@@ -238,6 +238,7 @@ namespace Dalvatia
 				int width;
 				int height;
 				this.mWordApp.ActiveDocument.ActiveWindow.GetPoint(out left, out top, out width, out height, shape);
+				NewLateBinding.LateCall(shape, null, "Delete", new object[0], null, null, null, true);
 				percentage = this.mWordApp.ActiveWindow.ActivePane.View.Zoom.Percentage / 100.0;
 				result = true;
 				return result;

@@ -26,6 +26,7 @@ namespace Dalvatia
 				MemoryStream memoryStream = new MemoryStream();
 				ImageSourceConverter imageSourceConverter = new ImageSourceConverter();
 				image.Save(memoryStream, ImageFormat.Png);
+				memoryStream.Position = 0;
 				this.Height = (double)image.Height;
 				this.Width = (double)image.Width;
 				picture.Source = (ImageSource)imageSourceConverter.ConvertFrom(memoryStream);
