@@ -257,6 +257,7 @@ namespace Dalvatia
                         {
                             WM.Close();      
                             Interaction.MsgBox(ex.Message);
+                          
                             return;
                         }
                         break;
