@@ -136,7 +136,7 @@ namespace Dalvatia{
                 }
                 int maxList = this.mValidImageNameList.Count;
                 int rest = checked(maxList - curPos);
-                bool hashigherload = this.mTotalDownloads < NorvavanBSearchImage.gBSearchConfig.Get_maxDownloads();
+                bool hashigherload = this.mNorvavanBSearchImage != null && this.mTotalDownloads < NorvavanBSearchImage.gBSearchConfig.Get_maxDownloads();
                 bool flag5 = this.mCurPageIndex == 2;
                 if (flag5)
                 {
@@ -273,6 +273,7 @@ namespace Dalvatia{
                                      this.mValidImageNameList.Add(iposer);
                                      i++;
                                  }
+                                 this.mNorvavanBSearchImage = null;
                                  this.ShowNextPage();
                                  return true;
                              }

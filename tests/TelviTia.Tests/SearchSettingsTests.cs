@@ -96,6 +96,8 @@ namespace TelviTia.Tests
             Assert.Equal(1, cookies.AddKeywords("MAPS/WORLD", ref found));
             Assert.Equal("maps-world", found);
 
+            cookies.ClearCookies(false);
+            Assert.Equal(1, cookies.AddKeywords("maps/world", ref found));
             cookies.ClearCookies(true);
             Assert.Equal(0, cookies.AddKeywords("maps/world", ref found));
             Assert.Equal(-1, cookies.AddKeywords("", ref found));

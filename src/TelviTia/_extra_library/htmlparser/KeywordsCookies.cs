@@ -47,6 +47,8 @@ namespace Dalvatia
         {
             if (!File.Exists(mCookiesFullPath))
                 return;
+            if (!forceClear && new FileInfo(mCookiesFullPath).Length < KMAXCAP_AUTOCLEAR)
+                return;
 
             try
             {
