@@ -101,6 +101,8 @@ namespace Dalvatia {
                                            Convert.ToInt32(Math.Round(ScrH - 80)));
                     }
                     retImags[i] = retBitmap;
+                    graphics.Dispose();
+                    bitmap.Dispose();
                     fs.Close();
                     fs.Dispose();
                 }

@@ -463,6 +463,7 @@ namespace Dalvatia
 
                                 // 生成背景墨迹图
                                 InkCanImage newInk0 = CuPage.AddInkImage(GetBitmapSourceFromBitmap(aryBmp[j]));
+                                aryBmp[j].Dispose();
                                 double LX = Canvas.GetLeft(newInk0);
                                 double LY = Canvas.GetTop(newInk0);
                                 Canvas.SetLeft(newInk0, CuPage.BeginOP.X + LX);
@@ -561,6 +562,7 @@ namespace Dalvatia
 
                                 // 生成背景墨迹图
                                 InkCanImage newInk0 = CuPage.AddInkImage(GetBitmapSourceFromBitmap(aryBmp[j2]));
+                                aryBmp[j2].Dispose();
                                 double LX = Canvas.GetLeft(newInk0);
                                 double LY = Canvas.GetTop(newInk0);
                                 Canvas.SetLeft(newInk0, CuPage.BeginOP.X + LX);

@@ -53,6 +53,7 @@ namespace Dalvatia
 
             try
             {
+                Process[] running = Process.GetProcessesByName("Acrobat");
                 pdfDoc = (Acrobat.CAcroPDDoc)Interaction.CreateObject("AcroExch.PDDoc", "");
                 result = pdfDoc.Open(strPdfName);
                 if (result == false)
@@ -106,7 +107,7 @@ namespace Dalvatia
                 foreach (var temporaryLoopVariable in allProcess)
                 {
                     processCopyFrom = temporaryLoopVariable;
-                    if (Operators.CompareString(processCopyFrom.ProcessName, "Acrobat", true) == 0)
+                    if (Operators.CompareString(processCopyFrom.ProcessName, "Acrobat", true) == 0 && !Array.Exists(running, r => r.Id == processCopyFrom.Id))
                         processCopyFrom.Kill();
                 }
             }

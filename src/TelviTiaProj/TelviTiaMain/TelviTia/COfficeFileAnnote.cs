@@ -332,8 +332,8 @@ namespace Dalvatia
 								while (enumerator.MoveNext())
 								{
 									StylusPoint current = enumerator.Current;
-									x = (float)((current.X - left) * 0.75);
-									y = (float)((current.Y - top) * 0.75);
+									x = (float)((current.X - left) * 0.75 / percentage);
+									y = (float)((current.Y - top) * 0.75 / percentage);
 									if (started)
 									{
 										freeformBuilder.AddNodes(Microsoft.Office.Core.MsoSegmentType.msoSegmentCurve, Microsoft.Office.Core.MsoEditingType.msoEditingCorner, x, y, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
