@@ -363,7 +363,7 @@ namespace Dalvatia
                         case "SerMp3":
                             {
                                 SerMp3 so = (SerMp3)obj;
-                                string path1 = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tempmp3" + so.LinkFile.Remove(0, so.LinkFile.LastIndexOf("."));
+                                string path1 = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tempmp3" + Guid.NewGuid().ToString() + so.LinkFile.Remove(0, so.LinkFile.LastIndexOf("."));
                                 FileStream fs = new FileStream(path1, FileMode.Create);
                                 fs.Write(so.data, 0, so.data.Length);
                                 fs.Close();
@@ -374,7 +374,7 @@ namespace Dalvatia
                         case "SerNewMp3":
                             {
                                 SerNewMp3 so = (SerNewMp3)obj;
-                                string path1 = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tempmp3" + so.LinkFile.Remove(0, so.LinkFile.LastIndexOf("."));
+                                string path1 = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\tempmp3" + Guid.NewGuid().ToString() + so.LinkFile.Remove(0, so.LinkFile.LastIndexOf("."));
                                 FileStream fs = new FileStream(path1, FileMode.Create);
                                 fs.Write(so.data, 0, so.data.Length);
                                 fs.Close();

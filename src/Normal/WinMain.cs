@@ -53,6 +53,7 @@ namespace Dalvatia
 		{
 			short num = checked((short)this.ArrPages.Count);
 			this.ShowPage(unchecked(checked((short)(num - 1))), false);
+			this.LBPageShot.SelectedIndex = (int)this.CuPageIndex;
 		}
 
 		public void ShowNextPage()

@@ -800,7 +800,8 @@ namespace Dalvatia
                                                 for (i = 0; i <= loopTo5; i++)
                                                 {
 
-                                                    System.Windows.Shapes.Shape obj = (System.Windows.Shapes.Shape)SelectedUies.GetValue(i);
+                                                    System.Windows.Shapes.Shape obj = SelectedUies.GetValue(i) as System.Windows.Shapes.Shape;
+                                                    if (obj == null) continue;
                                                     if (obj.GetType().Name.IndexOf("Rectangle") >= 0)
                                                     {
                                                         System.Windows.Shapes.Rectangle newRect = new System.Windows.Shapes.Rectangle();

@@ -266,6 +266,7 @@ namespace Dalvatia
             lab1.Foreground = Brushes.Blue;
             lab1.BorderBrush = Brushes.Blue;
             oldDrawMode = base.EditingMode;
+            oldAllowDrag = DragCanvas.GetCanBeDragged(this);
             DragCanvas.SetCanBeDragged(this, false);
             base.EditingMode = InkCanvasEditingMode.None;
         }
@@ -276,6 +277,7 @@ namespace Dalvatia
             lab1.Foreground = Brushes.Black;
             lab1.BorderBrush = new SolidColorBrush(Color.FromArgb(2, 100, 100, 100));
             base.EditingMode =  oldDrawMode;
+            DragCanvas.SetCanBeDragged(this, oldAllowDrag);
         }
         private void labPlay_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {

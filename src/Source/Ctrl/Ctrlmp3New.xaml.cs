@@ -48,6 +48,7 @@ namespace Dalvatia
         public void CloseVedio()
         {
             MP.Stop();
+            tmClock.Stop();
         }
 
         private void Window1_Loaded(object sender, global::System.Windows.RoutedEventArgs e)
