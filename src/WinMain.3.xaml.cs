@@ -414,8 +414,8 @@ namespace Dalvatia
 
 			foreach (object ob in strAList)
 			{
-				bool argbln = Conversions.ToBoolean(NewLateBinding.LateGet(ob, null, "Contains", new object[] {
-str}, null, null, new bool[] {
+				bool argbln = Conversions.ToBoolean(NewLateBinding.LateGet(ob, null, "EndsWith", new object[] {
+@"\" + str}, null, null, new bool[] {
 true}));
 				if (argbln)
 				{
@@ -457,8 +457,8 @@ true}));
 
 			foreach (object ob in strAList)
 			{
-				bool argbln = Conversions.ToBoolean(NewLateBinding.LateGet(ob, null, "Contains", new object[] {
-str}, null, null, new bool[] {
+				bool argbln = Conversions.ToBoolean(NewLateBinding.LateGet(ob, null, "EndsWith", new object[] {
+@"\" + str}, null, null, new bool[] {
 true}));
 				if (argbln)
 				{

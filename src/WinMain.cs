@@ -17,7 +17,7 @@ process=new System.Diagnostics.Process();
 process=System.Diagnostics.Process.Start(processPath);
 return true;}catch(Exception ex){ProjectData.SetProjectError(ex);Exception ex2=ex;ProjectData.ClearProjectError();}}else
 {
-programFiles=programFiles.Substring(0,programFiles.LastIndexOf("("));
+if(programFiles.Contains("("))programFiles=programFiles.Substring(0,programFiles.LastIndexOf("("));
 processPath=programFiles+@"\Common Files\Microsoft Shared\Ink\TabTip.exe";
 if(My.MyProject.Computer.FileSystem.FileExists(processPath))
 {
@@ -356,7 +356,8 @@ MessageBoxResult answer=MessageBox.Show(ModLang.RES("AskSave"),ModLang.RES("Save
 if(answer==MessageBoxResult.Yes)
 {
 this.CuPage.myDrapCan0.Children.Remove(this.CuPage.visualHost);
-this.SaveFile("");}else
+try{this.SaveFile("");}catch(Exception ex){ProjectData.SetProjectError(ex);MessageBox.Show(ex.Message);ProjectData.ClearProjectError();}
+if(ModMain.bolEdited){if(this.HardwareNotFound&&!this.CuPage.myDrapCan0.Children.Contains(this.CuPage.visualHost))this.CuPage.myDrapCan0.Children.Insert(0,this.CuPage.visualHost);return;}}else
 if(answer==MessageBoxResult.Cancel)
 {
 return;}}

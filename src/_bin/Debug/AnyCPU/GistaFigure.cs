@@ -295,10 +295,12 @@ namespace Dalvatia
                 if (this.Po1 != this.Po2)
                 {
                     this.panel1.Visibility = global::System.Windows.Visibility.Hidden;
-                    int left = checked((int)global::System.Math.Round(global::System.Math.Min(this.Po1.X, this.Po2.X)));
-                    int top = checked((int)global::System.Math.Round(global::System.Math.Min(this.Po1.Y, this.Po2.Y)));
-                    int right = checked((int)global::System.Math.Round(global::System.Math.Max(this.Po1.X, this.Po2.X)));
-                    int bottom = checked((int)global::System.Math.Round(global::System.Math.Max(this.Po1.Y, this.Po2.Y)));
+                    global::System.Windows.Point p1 = this.Canv1.PointToScreen(this.Po1);
+                    global::System.Windows.Point p2 = this.Canv1.PointToScreen(this.Po2);
+                    int left = checked((int)global::System.Math.Round(global::System.Math.Min(p1.X, p2.X)));
+                    int top = checked((int)global::System.Math.Round(global::System.Math.Min(p1.Y, p2.Y)));
+                    int right = checked((int)global::System.Math.Round(global::System.Math.Max(p1.X, p2.X)));
+                    int bottom = checked((int)global::System.Math.Round(global::System.Math.Max(p1.Y, p2.Y)));
                     global::System.Drawing.Size size = checked(new global::System.Drawing.Size(right - left, bottom - top));
                     global::System.Drawing.Bitmap bitmap = checked(new global::System.Drawing.Bitmap(right - left, bottom - top));
                     global::System.Drawing.Graphics graphics = global::System.Drawing.Graphics.FromImage(bitmap);
